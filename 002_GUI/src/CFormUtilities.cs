@@ -1,0 +1,176 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+
+using AForge;
+using AForge.Imaging;
+
+using Agora.Model.OperatorLevel0;
+using Agora.Model.OperatorLevel0.Pairing;
+using Agora.Model.ImageAnalysis;
+using Agora.Model.Utils;
+
+namespace GUI
+{
+  public class CFormUtilities
+  {
+    public static void SetComboBoxLabel(ComboBox cbbx, List<string> labels, string selected)
+    {
+      cbbx.Items.Clear();
+
+      foreach (string l in labels)
+      {
+        cbbx.Items.Add(l);
+      }
+      cbbx.SelectedItem = selected;
+    }
+
+    public static void SetDGVComparatorsButtonValue(DataGridView dgv, CFeatureMatrixComparator comparator, int row, int col)
+    {
+      // A default-constructed comparator is the reference for "not set". Cells equal to it show
+      // infinity, and others show "...".
+      CFeatureMatrixComparator empty_comp = new CFeatureMatrixComparator();
+      DataGridViewButtonCell c = (DataGridViewButtonCell)dgv.Rows[row].Cells[col];
+      // The cell keeps the comparator itself, so click handlers can reach it through Tag.
+      c.Tag = comparator;
+
+      if (comparator.Compare(empty_comp))
+        c.Value = double.PositiveInfinity.ToString();
+      else
+        c.Value = "...";
+    }
+
+    public static void SetDGVComparators(DataGridView dgv, bool rowHeaders, CFeaturesComparator[] comparators)
+    {
+      // The grid is transposed: each outer comparator becomes a column and each inner entry a row.
+      // For example, 3 comparators of 4 entries give columns Ch0 to Ch2 and 4 rows. The array must
+      // be non-empty, and every inner array needs at least as many entries as the first.
+      int nb_rows = comparators.Length;
+      int nb_cols = comparators[0].Comparators.Length;
+
+      DataGridViewCellStyle newColumnHeadersHeaderCellStyle = new DataGridViewCellStyle();
+      newColumnHeadersHeaderCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+      newColumnHeadersHeaderCellStyle.BackColor = SystemColors.Control;
+      newColumnHeadersHeaderCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)), true);
+      newColumnHeadersHeaderCellStyle.ForeColor = SystemColors.WindowText;
+      newColumnHeadersHeaderCellStyle.SelectionBackColor = SystemColors.Highlight;
+      newColumnHeadersHeaderCellStyle.SelectionForeColor = SystemColors.HighlightText;
+      newColumnHeadersHeaderCellStyle.WrapMode = DataGridViewTriState.True;
+      dgv.ColumnHeadersDefaultCellStyle = newColumnHeadersHeaderCellStyle;
+
+      dgv.RowHeadersVisible = rowHeaders;
+      dgv.ColumnHeadersVisible = true;
+
+      // Rows are cleared before columns so the grid is empty before it is rebuilt.
+      dgv.Rows.Clear();
+      dgv.Columns.Clear();
+
+      for (int i = 0; i < nb_rows; i++)
+      {
+        DataGridViewButtonColumn bc = new DataGridViewButtonColumn();
+        bc.HeaderText = "Ch" + i.ToString();
+        bc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+        bc.FlatStyle = FlatStyle.Standard;
+        bc.CellTemplate = new DataGridViewButtonCell();
+
+        dgv.Columns.Add(bc);
+      }
+
+      dgv.AllowUserToOrderColumns = false;
+
+      dgv.ColumnHeadersHeight = 20;
+      dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+      dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+
+      // Rows can only be added once columns exist, so this must come after the column loop.
+      dgv.Rows.Add(nb_cols);
+      dgv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+
+      dgv.AllowUserToAddRows = false;
+      dgv.AllowUserToDeleteRows = false;
+
+      if (rowHeaders)
+        dgv.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+
+      for (int i = 0; i < nb_cols; i++)
+      {
+        dgv.Rows[i].Height = 20;
+        dgv.Rows[i].DefaultCellStyle.Padding = new Padding(0);
+
+        if (rowHeaders)
+          dgv.Rows[i].HeaderCell.Value = GLOBALDATA.DIMENSIONS[i].ToString();
+
+        for (int j = 0; j < nb_rows; j++)
+        {
+          // Row i and column j read comparators[j].Comparators[i], matching the transposed layout.
+          SetDGVComparatorsButtonValue(dgv, comparators[j].Comparators[i], i, j);
+        }
+      }
+    }
+
+    public static void SetDGVMatrixOfDouble(DataGridView dgv, bool rowHeaders, double[][] data)
+    {
+      int row = data.Length;
+      // The row count comes from data[0], which therefore must be non-null, even though later null
+      // entries are tolerated. Each outer array becomes a column, and each inner value becomes a
+      // row.
+      int nb_cols = data[0].Length;
+
+      DataGridViewCellStyle newColumnHeadersHeaderCellStyle = new DataGridViewCellStyle();
+      newColumnHeadersHeaderCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+      newColumnHeadersHeaderCellStyle.BackColor = SystemColors.Control;
+      newColumnHeadersHeaderCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)), true);
+      newColumnHeadersHeaderCellStyle.ForeColor = SystemColors.WindowText;
+      newColumnHeadersHeaderCellStyle.SelectionBackColor = SystemColors.Highlight;
+      newColumnHeadersHeaderCellStyle.SelectionForeColor = SystemColors.HighlightText;
+      newColumnHeadersHeaderCellStyle.WrapMode = DataGridViewTriState.True;
+      dgv.ColumnHeadersDefaultCellStyle = newColumnHeadersHeaderCellStyle;
+
+      dgv.RowHeadersVisible = rowHeaders;
+      dgv.ColumnHeadersVisible = true;
+
+      dgv.Rows.Clear();
+      dgv.Columns.Clear();
+
+      dgv.ColumnCount = row;
+
+      dgv.AllowUserToOrderColumns = false;
+
+      dgv.ColumnHeadersHeight = 20;
+      dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+      dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+
+      dgv.Rows.Add(nb_cols);
+      dgv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+
+      dgv.AllowUserToAddRows = false;
+      dgv.AllowUserToDeleteRows = false;
+
+      if (rowHeaders)
+        dgv.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+
+      for (int i = 0; i < row; i++)
+      {
+        dgv.Columns[i].HeaderText = i.ToString();
+        // The column keeps a reference to its source array in Tag.
+        dgv.Columns[i].Tag = data[i];
+
+        for (int j = 0; j < nb_cols; j++)
+        {
+          dgv.Rows[j].Height = 20;
+          dgv.Rows[j].DefaultCellStyle.Padding = new Padding(0);
+
+          if (rowHeaders)
+            dgv.Rows[j].HeaderCell.Value = GLOBALDATA.DIMENSIONS[j].ToString();
+
+          if (data[i] != null)
+          {
+            dgv.Rows[j].Cells[i].Value = data[i][j].ToString();
+          }
+          else
+            dgv.Rows[j].Cells[i].Value = 0.0;
+        }
+      }
+    }
+  }
+}
