@@ -648,9 +648,7 @@ namespace GUI
             // 
             // tvImageList
             // 
-            this.tvImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("tvImageList.ImageStream")));
             this.tvImageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.tvImageList.Images.SetKeyName(0, "dropcaps_icon.jpg");
             // 
             // openFileDialog1
             // 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using AForge.Imaging.Filters;
 
 using Agora;
-using Agora.Configuration;
 using Agora.ViewModel;
 using Agora.Model.Project;
 using Agora.Model.Utils;

@@ -116,6 +116,27 @@ namespace Agora.Model.Utils
 		}
 		
 		/// <summary>
+		/// Reads one pixel of a locked 32bpp ARGB bitmap. Bounds are not checked.
+		/// </summary>
+		public Color GetPixel(int x, int y)
+		{
+			PixelData32bpp* pixel = (PixelData32bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData32bpp));
+			return Color.FromArgb(pixel->alpha, pixel->red, pixel->green, pixel->blue);
+		}
+
+		/// <summary>
+		/// Writes one pixel of a locked 32bpp ARGB bitmap. Bounds are not checked.
+		/// </summary>
+		public void SetPixel(int x, int y, Color color)
+		{
+			PixelData32bpp* pixel = (PixelData32bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData32bpp));
+			pixel->alpha = color.A;
+			pixel->red = color.R;
+			pixel->green = color.G;
+			pixel->blue = color.B;
+		}
+
+		/// <summary>
 		/// Copies a block starting at (startX, startY), size lengthX × lengthY pixels, into a new
 		/// bitmap of the same format. The source must be locked. Bounds are not checked.
 		/// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Agora.Model.OperatorLevel1;
-using Agora.Model.IndividualLevel;
 
 namespace GUI.L1Operations
 {
