@@ -116,12 +116,23 @@ namespace Agora.Model.Utils
 		}
 		
 		/// <summary>
-		/// Reads one pixel of a locked 32bpp ARGB bitmap. Bounds are not checked.
+		/// Reads one pixel of the locked bitmap; an 8bpp value is read as a gray level. Bounds are
+		/// not checked.
 		/// </summary>
 		public Color GetPixel(int x, int y)
 		{
-			PixelData32bpp* pixel = (PixelData32bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData32bpp));
-			return Color.FromArgb(pixel->alpha, pixel->red, pixel->green, pixel->blue);
+			switch (_WorkingBitmap.PixelFormat)
+			{
+				case PixelFormat.Format8bppIndexed:
+					PixelData8bpp* pixel8 = (PixelData8bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData8bpp));
+					return Color.FromArgb(pixel8->gray, pixel8->gray, pixel8->gray);
+				case PixelFormat.Format24bppRgb:
+					PixelData24bpp* pixel24 = (PixelData24bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData24bpp));
+					return Color.FromArgb(pixel24->red, pixel24->green, pixel24->blue);
+				default:
+					PixelData32bpp* pixel32 = (PixelData32bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData32bpp));
+					return Color.FromArgb(pixel32->alpha, pixel32->red, pixel32->green, pixel32->blue);
+			}
 		}
 
 		/// <summary>
