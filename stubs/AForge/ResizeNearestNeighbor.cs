@@ -1,6 +1,7 @@
 // Stand-in for the AForge.NET imaging library used by the GUI's MainForm: the ResizeNearestNeighbor
 // filter that scales the displayed page.
 using System.Drawing;
+using System.Drawing.Imaging;
 
 namespace AForge.Imaging.Filters
 {
@@ -16,19 +17,19 @@ namespace AForge.Imaging.Filters
         }
 
         /// <summary>
-        /// A new bitmap of the new size in the source's format, each pixel taken from the nearest
-        /// source pixel.
+        /// A new bitmap of the new size, each pixel taken from the nearest source pixel. It is 32bpp
+        /// ARGB whatever the source: libgdiplus does not draw a 24bpp image on screen.
         /// </summary>
         public Bitmap Apply(Bitmap image)
         {
             int width = image.Width;
             int height = image.Height;
-            int pixelSize = System.Drawing.Image.GetPixelFormatSize(image.PixelFormat) / 8;
+            int pixelSize = 4;
             int sourceStride;
-            byte[] source = BitmapBytes.Read(image, image.PixelFormat, out sourceStride);
+            byte[] source = BitmapBytes.Read(image, PixelFormat.Format32bppArgb, out sourceStride);
 
-            Bitmap result = new Bitmap(_Width, _Height, image.PixelFormat);
-            int stride = BitmapBytes.Stride(_Width, image.PixelFormat);
+            Bitmap result = new Bitmap(_Width, _Height, PixelFormat.Format32bppArgb);
+            int stride = BitmapBytes.Stride(_Width, PixelFormat.Format32bppArgb);
             byte[] bytes = new byte[stride * _Height];
             for (int y = 0; y < _Height; y++)
             {

@@ -441,6 +441,11 @@ namespace GUI.L3Operations
             0,
             0,
             0});
+      this.nudWordLeftRangemapXMax.Minimum = new decimal(new int[] {
+            100000,
+            0,
+            0,
+            -2147483648});
       this.nudWordLeftRangemapXMax.Name = "nudWordLeftRangemapXMax";
       this.nudWordLeftRangemapXMax.Size = new System.Drawing.Size(96, 20);
       this.nudWordLeftRangemapXMax.TabIndex = 3;
