@@ -172,5 +172,74 @@ namespace GUI
         }
       }
     }
+  
+
+    /// <summary>
+    /// A copy of data with the given number of rows: rows are kept from the top and new rows are
+    /// all zeros.
+    /// </summary>
+    public static double[][] ResizeMatrixOfDouble(double[][] data, int rows, int columns)
+    {
+      double[][] result = new double[rows][];
+      for (int i = 0; i < rows; i++)
+      {
+        result[i] = new double[columns];
+        if (i < data.Length)
+          System.Array.Copy(data[i], result[i], columns);
+      }
+      return result;
+    }
+
+    /// <summary>
+    /// Opens the comparator dialog of a button cell of a comparators grid and shows the result in
+    /// the cell. Header clicks are ignored; the row index is the dimension index.
+    /// </summary>
+    public static void DGVComparatorsCellContentClick(object sender, DataGridViewCellEventArgs e)
+    {
+      DataGridView dgv = (DataGridView)sender;
+      if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+
+      L1Operations.FeatureMatrixComparator fmc = new L1Operations.FeatureMatrixComparator();
+      fmc.Matrix = (CFeatureMatrixComparator)dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag;
+      fmc.DimensionName = GLOBALDATA.DIMENSIONS[e.RowIndex].ToString();
+      fmc.ShowDialog();
+
+      if (fmc.DialogResult == DialogResult.OK)
+        SetDGVComparatorsButtonValue(dgv, fmc.Matrix, e.RowIndex, e.ColumnIndex);
+    }
+
+    /// <summary>
+    /// Each column's Tag holds the double array backing that column, indexed by row; a valid entry
+    /// is written straight into it.
+    /// </summary>
+    public static void DGVStandardCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+    {
+      DataGridView dgv = (DataGridView)sender;
+      double v;
+
+      if (!double.TryParse(e.FormattedValue.ToString(), out v))
+      {
+        dgv.Rows[e.RowIndex].ErrorText = "Please enter a number (or press ESC) !";
+        e.Cancel = true;
+      }
+      else
+      {
+        ((double[])dgv.Columns[e.ColumnIndex].Tag)[e.RowIndex] = v;
+      }
+    }
+
+    public static void DGVStandardCellEndEdit(object sender, DataGridViewCellEventArgs e)
+    {
+      // Clear the row error in case the user presses ESC.
+      ((DataGridView)sender).Rows[e.RowIndex].ErrorText = string.Empty;
+    }
+
+    public static void DGVStandardDefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+    {
+      foreach (DataGridViewCell cell in e.Row.Cells)
+      {
+        cell.Value = 0.0.ToString();
+      }
+    }
   }
 }

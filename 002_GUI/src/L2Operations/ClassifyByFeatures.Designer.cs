@@ -152,9 +152,9 @@ namespace GUI.L2Operations
             this.dgvFeatures.Name = "dgvFeatures";
             this.dgvFeatures.Size = new System.Drawing.Size(240, 150);
             this.dgvFeatures.TabIndex = 10;
-            this.dgvFeatures.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvStandard_CellValidating);
-            this.dgvFeatures.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStandard_CellEndEdit);
-            this.dgvFeatures.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvStandard_DefaultValuesNeeded);
+            this.dgvFeatures.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(CFormUtilities.DGVStandardCellValidating);
+            this.dgvFeatures.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(CFormUtilities.DGVStandardCellEndEdit);
+            this.dgvFeatures.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(CFormUtilities.DGVStandardDefaultValuesNeeded);
             // 
             // label6
             // 
@@ -171,7 +171,7 @@ namespace GUI.L2Operations
             this.dgvComparator.Name = "dgvComparator";
             this.dgvComparator.Size = new System.Drawing.Size(200, 150);
             this.dgvComparator.TabIndex = 12;
-            this.dgvComparator.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvComparators_CellContentClick);
+            this.dgvComparator.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(CFormUtilities.DGVComparatorsCellContentClick);
             // 
             // label7
             // 
@@ -188,9 +188,9 @@ namespace GUI.L2Operations
             this.dgvCoefficients.Name = "dgvCoefficients";
             this.dgvCoefficients.Size = new System.Drawing.Size(240, 150);
             this.dgvCoefficients.TabIndex = 14;
-            this.dgvCoefficients.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvStandard_CellValidating);
-            this.dgvCoefficients.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStandard_CellEndEdit);
-            this.dgvCoefficients.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvStandard_DefaultValuesNeeded);
+            this.dgvCoefficients.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(CFormUtilities.DGVStandardCellValidating);
+            this.dgvCoefficients.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(CFormUtilities.DGVStandardCellEndEdit);
+            this.dgvCoefficients.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(CFormUtilities.DGVStandardDefaultValuesNeeded);
             // 
             // buttonCoefAdd
             // 

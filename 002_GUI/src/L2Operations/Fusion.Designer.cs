@@ -128,7 +128,7 @@ namespace GUI.L2Operations
             this.dgvComparator.Name = "dgvComparator";
             this.dgvComparator.Size = new System.Drawing.Size(240, 150);
             this.dgvComparator.TabIndex = 8;
-            this.dgvComparator.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvComparators_CellContentClick);
+            this.dgvComparator.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(CFormUtilities.DGVComparatorsCellContentClick);
             // 
             // cbxUseNeighbouroud
             // 
@@ -146,9 +146,9 @@ namespace GUI.L2Operations
             this.dgvNeighbouroud.Name = "dgvNeighbouroud";
             this.dgvNeighbouroud.Size = new System.Drawing.Size(90, 150);
             this.dgvNeighbouroud.TabIndex = 10;
-            this.dgvNeighbouroud.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvStandard_CellValidating);
-            this.dgvNeighbouroud.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStandard_CellEndEdit);
-            this.dgvNeighbouroud.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvStandard_DefaultValuesNeeded);
+            this.dgvNeighbouroud.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(CFormUtilities.DGVStandardCellValidating);
+            this.dgvNeighbouroud.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(CFormUtilities.DGVStandardCellEndEdit);
+            this.dgvNeighbouroud.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(CFormUtilities.DGVStandardDefaultValuesNeeded);
             // 
             // buttonReset
             // 

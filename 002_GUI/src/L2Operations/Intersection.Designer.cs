@@ -157,9 +157,9 @@ namespace GUI.L2Operations
             this.dgvCoefficients.Name = "dgvCoefficients";
             this.dgvCoefficients.Size = new System.Drawing.Size(210, 180);
             this.dgvCoefficients.TabIndex = 10;
-            this.dgvCoefficients.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvStandard_CellValidating);
-            this.dgvCoefficients.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStandard_CellEndEdit);
-            this.dgvCoefficients.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvStandard_DefaultValuesNeeded);
+            this.dgvCoefficients.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(CFormUtilities.DGVStandardCellValidating);
+            this.dgvCoefficients.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(CFormUtilities.DGVStandardCellEndEdit);
+            this.dgvCoefficients.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(CFormUtilities.DGVStandardDefaultValuesNeeded);
             // 
             // buttonCoefAdd
             // 

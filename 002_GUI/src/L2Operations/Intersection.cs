@@ -80,53 +80,19 @@ namespace GUI.L2Operations
             Operator.EOCTypeChilds[idx] = String.Copy(cb.SelectedItem.ToString());
         }
 
-        /// <summary>
-        /// Arrays are fixed size, so adding a row copies every existing row into a new array one
-        /// longer, the last all zeros.
-        /// </summary>
         private void buttonCoefAdd_Click(object sender, EventArgs e)
         {
-            int length = Operator.Coefficients.Length;
-
-            double[][] result = new double[length + 1][];
-
-            for (int i = 0; i < length; i++)
-            {
-                result[i] = new double[NbDimensions];
-
-                for (int j = 0; j < NbDimensions; j++)
-                {
-                    result[i][j] = Operator.Coefficients[i][j];
-                }
-            }
-
-            result[length] = new double[NbDimensions];
-
-            Operator.Coefficients = result;
+            Operator.Coefficients = CFormUtilities.ResizeMatrixOfDouble(Operator.Coefficients, Operator.Coefficients.Length + 1, NbDimensions);
 
             SetControlsValues();
         }
 
         private void buttonCoefDel_Click(object sender, EventArgs e)
         {
-            int length = Operator.Coefficients.Length;
-
             // At least one coefficient row is always kept; the last row is the one removed.
-            if (length > 1)
+            if (Operator.Coefficients.Length > 1)
             {
-                double[][] result = new double[length - 1][];
-
-                for (int i = 0; i < length - 1; i++)
-                {
-                    result[i] = new double[NbDimensions];
-
-                    for (int j = 0; j < NbDimensions; j++)
-                    {
-                        result[i][j] = Operator.Coefficients[i][j];
-                    }
-                }
-
-                Operator.Coefficients = result;
+                Operator.Coefficients = CFormUtilities.ResizeMatrixOfDouble(Operator.Coefficients, Operator.Coefficients.Length - 1, NbDimensions);
 
                 SetControlsValues();
             }
@@ -181,50 +147,6 @@ namespace GUI.L2Operations
             Operator.EOCTypeChilds = newEOCTypeChilds;
 
             SetControlsValues();
-        }
-
-        /// <summary>
-        /// Each column's Tag holds the double array backing that column, indexed by row; a valid
-        /// entry is written straight into it.
-        /// </summary>
-        private void dgvStandard_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            DataGridView DGV = (DataGridView)sender;
-
-            String s = e.FormattedValue.ToString();
-
-            double v;
-
-            if (!double.TryParse(s, out v))
-            {
-                DGV.Rows[e.RowIndex].ErrorText = "Please enter a number (or press ESC) !";
-
-                e.Cancel = true;
-            }
-            else
-            {
-                DataGridViewColumn column = DGV.Columns[e.ColumnIndex];
-
-                double[] array = (double[])column.Tag;
-
-                array[e.RowIndex] = v;
-            }
-        }
-
-        private void dgvStandard_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            DataGridView DGV = (DataGridView)sender;
-
-            // Clear the row error in case the user presses ESC.
-            DGV.Rows[e.RowIndex].ErrorText = String.Empty;
-        }
-
-        private void dgvStandard_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
-        {
-            foreach (DataGridViewCell cell in e.Row.Cells)
-            {
-                cell.Value = 0.0.ToString();
-            }
         }
 
         /// <summary>
