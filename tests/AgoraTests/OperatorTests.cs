@@ -76,6 +76,39 @@ namespace AgoraTests
         }
 
         [Fact]
+        public void FindCC_WithSettingsWhoseValuesAreSwapped_BinarizesAgain()
+        {
+            CViewModel vm = TestPage.Open(TestPage.NewProject(1));
+            TestPage.CreateLabel(vm, "CC");
+            var op = vm.L1OperatorFindCC;
+            op.EOCTypeParent = "DOCUMENT";
+            op.EOCTypeNewCC = "CC";
+            op.BinarizationBasicThreshold = 0;
+            op.BinarizationSauvolaThresholdWindow = 150;
+            vm.L1FindCC();
+            vm.ScenarioRemoveLastStep();
+
+            op.BinarizationBasicThreshold = 150;
+            op.BinarizationSauvolaThresholdWindow = 0;
+            vm.L1FindCC();
+
+            Assert.Equal(Shapes(), TestPage.Boxes(vm, "CC"));
+        }
+
+        [Fact]
+        public void FindCC_UnderElementsAwayFromTheOrigin_PlacesEachOnesComponentOnThePage()
+        {
+            CViewModel vm = TestPage.WithCC();
+            TestPage.CreateLabel(vm, "INNER");
+            vm.L1OperatorFindCC.EOCTypeParent = "CC";
+            vm.L1OperatorFindCC.EOCTypeNewCC = "INNER";
+
+            vm.L1FindCC();
+
+            Assert.Equal(Shapes(), TestPage.Boxes(vm, "INNER"));
+        }
+
+        [Fact]
         public void Delete_RemovesTheChildrenOfTheLabel()
         {
             CViewModel vm = TestPage.WithCC();
@@ -137,6 +170,18 @@ namespace AgoraTests
                 Assert.Equal((box.BoundingBox.Top + box.BoundingBox.Bottom - 1) / 2.0, box.Features.b[1]);
             });
             Assert.StartsWith("SetFeatures:Parent=DOCUMENT,Child=BOX", vm.ScenarioGetStepStrings().Last());
+        }
+
+        [Fact]
+        public void ComputeFeatures_OnTheRoot_StopsWhereThereIsNoParent()
+        {
+            CViewModel vm = TestPage.WithCC();
+            CEOC root = TestPage.Elements(vm, "DOCUMENT").Single();
+            root.FeatureModes = CFeatureMode.BuildArray(TestPage.Dimensions(vm));
+
+            root.ComputeFeatures();
+
+            Assert.Equal(36.5, root.Features.a[4]);
         }
 
         /// <summary>The size test of the text segmentation: a box of at most 12 x 18 once centred on the element.</summary>

@@ -43,11 +43,24 @@ namespace AgoraTests
         }
 
         [Fact]
-        public void SavedProject_OpensWithItsImageAndScenarioReplayed()
+        public void BlankPage_LoadsWithItsDocument()
+        {
+            string dir = TestPage.NewProject(0);
+            TestPage.Draw(Path.Combine(dir, "pages", "page0.jpg"), new Rectangle[0]);
+
+            CViewModel vm = TestPage.Open(dir);
+
+            Assert.Equal(new[] { new Rectangle(0, 0, 600, 400) }, vm.AnalysisGetBoundingBoxes("DOCUMENT"));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SavedProject_OpensWithItsImageAndScenarioReplayed(bool scenarioOutsideTheProject)
         {
             string dir = TestPage.NewProject(1);
             CViewModel vm = TestPage.WithCC(dir);
-            vm.ProjectScenarioSave("scenario.xml");
+            vm.ProjectScenarioSave(scenarioOutsideTheProject ? Path.Combine(TestPage.NewProject(0), "scenario.xml") : "scenario.xml");
             vm.ProjectSave(Path.Combine(dir, "project.xml"));
 
             CViewModel reopened = new CViewModel();
@@ -56,6 +69,21 @@ namespace AgoraTests
             Assert.Equal(Path.Combine(dir, "pages", "page0.jpg"), GLOBALDATA.CurrentImageFilename);
             Assert.Equal(new[] { "CreateLabel:Type=CC", vm.ScenarioGetStepStrings()[1] }, reopened.ScenarioGetStepStrings());
             Assert.Equal(TestPage.Boxes(vm, "CC"), TestPage.Boxes(reopened, "CC"));
+        }
+
+        [Fact]
+        public void ProjectSavedBeforeAnyImageWasSelected_OpensWithItsImages()
+        {
+            string dir = TestPage.NewProject(1);
+            CViewModel vm = new CViewModel();
+            vm.ProjectSetProjectDirectory(dir);
+            vm.ProjectSetImagesSubDirectory(Path.Combine(dir, "pages"));
+            vm.ProjectSave(Path.Combine(dir, "project.xml"));
+
+            CViewModel reopened = new CViewModel();
+            reopened.ProjectOpen(Path.Combine(dir, "project.xml"));
+
+            Assert.Equal(vm.ProjectGetImages(), reopened.ProjectGetImages());
         }
 
         [Fact]

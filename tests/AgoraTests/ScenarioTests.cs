@@ -64,14 +64,25 @@ namespace AgoraTests
         {
             string dir = TestPage.NewProject(1);
             CViewModel vm = TestPage.WithCC(dir);
+            vm.ProjectSave(Path.Combine(dir, "project.xml"));
 
             var e = Assert.Throws<CExceptionViewModel>(() => vm.ProjectCreateNew());
+            Assert.Equal("Scenario not saved", e.Message);
+            e = Assert.Throws<CExceptionViewModel>(() => vm.ProjectOpen(Path.Combine(dir, "project.xml")));
             Assert.Equal("Scenario not saved", e.Message);
             Assert.Equal(37, vm.AnalysisGetBoundingBoxes("CC").Count);
 
             vm.ProjectScenarioSave("scenario.xml");
             vm.ProjectCreateNew();
             Assert.Empty(vm.ScenarioGetStepStrings());
+
+            // Closed, a project can be closed again or made anew, and a file that fails to open
+            // leaves an empty project.
+            vm.ProjectClose();
+            vm.ProjectClose();
+            vm.ProjectCreateNew();
+            Assert.ThrowsAny<System.Exception>(() => vm.ProjectOpen(Path.Combine(dir, "pages", "page0.jpg")));
+            Assert.Empty(vm.ProjectGetImages());
         }
 
         [Fact]

@@ -55,6 +55,11 @@ namespace AgoraTests
                 Assert.Equal(Color.Yellow.ToArgb(), image.GetPixel(239, 369).ToArgb());
                 Assert.NotEqual(Color.Yellow.ToArgb(), image.GetPixel(140, 300).ToArgb());
             }
+
+            // A sixth label takes the first colour again.
+            vm.AnalysisGenerateDebugImage(file, new List<string> { "A", "B", "C", "D", "E", "CC" });
+            using (Bitmap image = new Bitmap(file))
+                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(40, 300).ToArgb());
         }
     }
 }

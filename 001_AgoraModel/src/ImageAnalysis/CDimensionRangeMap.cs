@@ -32,6 +32,8 @@ namespace Agora.Model.ImageAnalysis
         // const
         private int _XLength;
         private int _YLength;
+        // top-left pixel of the bounding box, the map's (0, 0)
+        private Point _Origin;
 
         public double Min = 0;
         public double Max = 0;
@@ -77,6 +79,8 @@ namespace Agora.Model.ImageAnalysis
             //			a = (x2-x1)/(y2-y1)
             //			b = (x1.y2 - x2.y1)/(y2-y1)
             //
+            // A map whose values are all equal takes y2 = y1 + 1, so every value becomes minValue.
+            if (max == min) max = min + 1;
             double a = (maxValue - minValue) / Convert.ToDouble(max - min);
             double b = (minValue * Convert.ToDouble(max) - maxValue * Convert.ToDouble(min)) / Convert.ToDouble(max - min);
             for (int j = ymin; j <= ymax; j++)
@@ -239,6 +243,7 @@ namespace Agora.Model.ImageAnalysis
                 }
             }
             fastBitmap.UnlockImage();
+            bitmap.Dispose();
             Trace.WriteLine("Extract white pixels OK.");
 
         }
@@ -251,12 +256,13 @@ namespace Agora.Model.ImageAnalysis
             Trace.WriteLine(Type + "...", className);
 
             // bounding
-            int xmin = eoc.BoundingBox.Left;
-            // Right and Bottom are exclusive, so the last pixel is one less; a box of Width 150
-            // from Left 0 gives xmax 149.
-            int xmax = eoc.BoundingBox.Right - 1;
-            int ymin = eoc.BoundingBox.Top;
-            int ymax = eoc.BoundingBox.Bottom - 1;
+            // The map covers the cropped bounding box in its own coordinates, from (0, 0); a box
+            // of Width 150 gives xmax 149, wherever it lies on the image.
+            _Origin = eoc.BoundingBox.Location;
+            int xmin = 0;
+            int xmax = eoc.BoundingBox.Width - 1;
+            int ymin = 0;
+            int ymax = eoc.BoundingBox.Height - 1;
             _XLength = eoc.BoundingBox.Width;       // outside x not considered in a general way (to avoid swap between X and Y length)
             _YLength = eoc.BoundingBox.Height;      // outside y not considered in a general way
 
@@ -278,9 +284,9 @@ namespace Agora.Model.ImageAnalysis
 
             // check if map not yet in cache
             Guid g = new Guid(cs);
-            // The cache key joins class name, dimension type and the image hash, so X and Y maps
-            // of the same image are cached apart.
-            string key = className + "." + Type + "." + g.ToString();
+            // The cache key joins class name, dimension type, the image hash and the bounding box,
+            // so X and Y maps of the same image, and maps of other boxes, are cached apart.
+            string key = className + "." + Type + "." + g.ToString() + "." + eoc.BoundingBox.ToString();
             if (!CImageAnalysis.Cache.Exist(key))
             {
                 // only if not in cache already computed
@@ -293,6 +299,7 @@ namespace Agora.Model.ImageAnalysis
                 // BT709 grayscale gives an 8bpp image, which ContrastStretch, Median and Threshold
                 // take in place.
                 Bitmap grayImage = Grayscale.CommonAlgorithms.BT709.Apply(tmpImage);
+                tmpImage.Dispose();
                 Trace.WriteLine("Grayscale OK.");
 
                 // contrast
@@ -342,6 +349,7 @@ namespace Agora.Model.ImageAnalysis
                 Trace.WriteLine("Compute range map...");
                 bool[,] whitePixel = new bool[_XLength, _YLength];
                 ExtractWhitePixels(binImage, whitePixel, xmin, xmax, ymin, ymax);
+                binImage.Dispose();
                 switch (Type)
                 {
                     case CDimensionType.RANGEMAP_X:
@@ -378,6 +386,7 @@ namespace Agora.Model.ImageAnalysis
                 }
                 fastMap.UnlockImage();
                 CImageAnalysis.Cache.StoreInCache(key, mapImage);
+                mapImage.Dispose();
                 Trace.WriteLine("Compute map image for cache storing OK.");
                 Trace.WriteLine("Garbage collect to free huge temporary memory...");
                 map = null;
@@ -431,9 +440,10 @@ namespace Agora.Model.ImageAnalysis
         // polymorphed function
         public override double GetCoordinate(Vector properties)
         {
-            // Coordinates are truncated toward zero, so 3.9 reads cell 3 and -0.5 reads cell 0.
-            int x = Convert.ToInt32(Math.Truncate(properties[0]));
-            int y = Convert.ToInt32(Math.Truncate(properties[1]));
+            // Image coordinates are truncated toward zero, so 3.9 reads cell 3 and -0.5 reads cell 0
+            // of a box at the origin; other boxes are read from their top-left pixel.
+            int x = Convert.ToInt32(Math.Truncate(properties[0])) - _Origin.X;
+            int y = Convert.ToInt32(Math.Truncate(properties[1])) - _Origin.Y;
             double mapValue;
             if ((x >= 0 && x < _XLength) && (y >= 0 && y < _YLength))
             {

@@ -510,8 +510,9 @@ namespace Agora.Model.ImageAnalysis
 
       Features = features;
 
-      // Propagate upwards when the childs-number feature matches the child count
-      if ((Features.a[4] + Features.b[4]) / 2 == Childs.Count) _Parent.ComputeFeatures();
+      // Propagate upwards when the childs-number feature matches the child count; the root has no
+      // parent to propagate to.
+      if (_Parent != null && (Features.a[4] + Features.b[4]) / 2 == Childs.Count) _Parent.ComputeFeatures();
     }
     
     /* 

@@ -185,8 +185,8 @@ namespace Agora.Model.ImageAnalysis
 		}
 
 		/// <summary>
-		/// Converting to 24 bpp gives later steps one pixel format. Any load or convert failure is
-		/// rethrown as ApplicationException.
+		/// Converting to 24 bpp gives later steps one pixel format, and the bitmap read from the file
+		/// is then released. Any load or convert failure is rethrown as ApplicationException.
 		/// </summary>
 		public void LoadImage(String fn)
 		{
@@ -194,10 +194,11 @@ namespace Agora.Model.ImageAnalysis
 			Bitmap tmp;
 			try
 			{
-				tmp = new Bitmap(this._FileName);
-				
-				// Convert the image to 24 bpp...
-				tmp = AForge.Imaging.Image.Clone(tmp, PixelFormat.Format24bppRgb);
+				using (Bitmap file = new Bitmap(this._FileName))
+				{
+					// Convert the image to 24 bpp...
+					tmp = AForge.Imaging.Image.Clone(file, PixelFormat.Format24bppRgb);
+				}
 			}
 			catch (System.Exception)
 			{

@@ -32,18 +32,12 @@ namespace Agora.Model.OperatorLevel0
         }
 
         /// <summary>
-        /// XOR of the settings forms part of the cache key, so two different settings can yield the
-        /// same hash.
+        /// Hash of the settings text, which names each setting with its value, so swapped values
+        /// give another hash; it forms part of the cache key.
         /// </summary>
         public override int GetHashCode()
         {
-            return BinarizationBasicThreshold.GetHashCode()
-                ^ BinarizationSauvolaThresholdWindow.GetHashCode()
-                ^ BinarizationSauvolaThresholdKValue.GetHashCode()
-                ^ BinarizationSauvolaThresholdRValue.GetHashCode()
-                ^ BinarizationUseSauvola.GetHashCode()
-                ^ RangeMapLookX.GetHashCode()
-                ^ RangeMapLookY.GetHashCode();
+            return ToString().GetHashCode();
         }
 
         // Actions
@@ -59,13 +53,13 @@ namespace Agora.Model.OperatorLevel0
             // Cache id
             FastBitmap fast = new FastBitmap(eoc.Image);
             fast.LockImage();
-            // Pixel hash of the image, used with the settings to name the cache entry; Guid needs
-            // exactly 16 bytes here.
+            // Pixel hash of the image, used with the settings and the bounding box to name the
+            // cache entry; Guid needs exactly 16 bytes here.
             byte[] integrity = fast.GetHashCode();
             fast.UnlockImage();
             fast = null;
             Guid guid = new Guid(integrity);
-            string cachename = base.ToString() + "." + GetHashCode().ToString() + "." + guid.ToString();
+            string cachename = base.ToString() + "." + GetHashCode().ToString() + "." + guid.ToString() + "." + eoc.BoundingBox.ToString();
 
             if (CImageAnalysis.Cache.Exist(cachename) == true)
             {
@@ -78,6 +72,7 @@ namespace Agora.Model.OperatorLevel0
                 Bitmap clonebitmap = eoc.Image.Clone(eoc.BoundingBox, eoc.Image.PixelFormat);
                 Trace.WriteLine("Grayscale...");
                 Bitmap greybitmap = Grayscale.CommonAlgorithms.BT709.Apply(clonebitmap);
+                clonebitmap.Dispose();
                 Trace.WriteLine("Grayscale OK.");
 
                 bitmap = greybitmap;
@@ -120,6 +115,7 @@ namespace Agora.Model.OperatorLevel0
             Trace.WriteLine("Detect CC OK.");
 
             Rectangle[] CCArray = BlobCounter.GetObjectsRectangles();
+            bitmap.Dispose();
 
             Trace.WriteLine("Adding " + CCArray.Length.ToString() + " CC to graph...");
             CEOC CEOC = null;
@@ -134,8 +130,9 @@ namespace Agora.Model.OperatorLevel0
 
             foreach (Rectangle rect in CCArray)
             {
-                // Each blob becomes a child on the full image, using its blob rectangle.
-                CEOC = new CEOC(eoc.Image, rect, Pattern.PatternType);
+                // Each blob becomes a child on the full image; its rectangle, found in the cropped
+                // bounding box, is moved by the box's position.
+                CEOC = new CEOC(eoc.Image, new Rectangle(rect.X + eoc.BoundingBox.X, rect.Y + eoc.BoundingBox.Y, rect.Width, rect.Height), Pattern.PatternType);
                 eoc.AddChild(CEOC);
 
                 CEOC.Measure();

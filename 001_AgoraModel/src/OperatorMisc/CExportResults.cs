@@ -260,17 +260,11 @@ namespace Agora.Model.OperatorMisc
       _AltoImageFilename = Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Path.Combine("images", _AltoImageBasename));
 
       // File.Copy without the overwrite flag throws when the target exists, so an existing image
-      // copy is deleted first.
+      // copy is deleted first. A failed delete or copy throws, and the export stops.
       if (File.Exists(_AltoImageFilename))
       {
-        try
-        {
-          File.Delete(_AltoImageFilename);
-          File.Copy(Utils.GLOBALDATA.CurrentImageFilename, _AltoImageFilename);
-        }
-        catch (Exception)
-        {
-        }
+        File.Delete(_AltoImageFilename);
+        File.Copy(Utils.GLOBALDATA.CurrentImageFilename, _AltoImageFilename);
       }
       else
       {
@@ -563,10 +557,9 @@ namespace Agora.Model.OperatorMisc
           Trace.WriteLine("Processing illustration " + images[i].Eoctype.TypeName + images[i].BoundingBox.ToString());
 
           AgoraAlto.IllustrationType img = new AgoraAlto.IllustrationType();
-          // Illustrations use the same "page.index" pattern as textblocks, so an ID can repeat
-          // across the two kinds. Their thumbnails go to a separate folder, so the files do not
-          // overwrite each other.
-          img.ID = _AltoData.Layout.Page[0].ID + "." + i.ToString();
+          // Illustrations use the same "page.index" pattern as textblocks, numbered after them, so
+          // no ID repeats across the two kinds. Their thumbnails go to a separate folder.
+          img.ID = _AltoData.Layout.Page[0].ID + "." + (textblocks.Count + i).ToString();
           img.STYLEREFS = images[i].Eoctype.TypeName;
           img.HPOS = images[i].BoundingBox.Left;
           img.VPOS = images[i].BoundingBox.Top;
@@ -622,14 +615,16 @@ namespace Agora.Model.OperatorMisc
       string sourceFilename = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, "images"), _AltoData.Description.sourceImageInformation.fileName);
 
       // The decoded source image is cached across calls and reloaded only when the source path
-      // changes. One page therefore decodes the image once, however many thumbnails it produces.
+      // changes. One page therefore decodes the image once, however many thumbnails it produces;
+      // the previous copy and the bitmap read from the file are released.
       if (sourceFilename != _SrcImageFilename)
       {
         _SrcImageFilename = new string(sourceFilename.ToCharArray());
-        _SrcImage = new Bitmap(_SrcImageFilename);
-        // The copy in 32-bit ARGB gives every crop the same pixel layout, whatever format the file
-        // was stored in.
-        _SrcImage = _SrcImage.Clone(new Rectangle(0, 0, _SrcImage.Width, _SrcImage.Height), PixelFormat.Format32bppArgb);
+        if (_SrcImage != null) _SrcImage.Dispose();
+        using (Bitmap file = new Bitmap(_SrcImageFilename))
+          // The copy in 32-bit ARGB gives every crop the same pixel layout, whatever format the
+          // file was stored in.
+          _SrcImage = file.Clone(new Rectangle(0, 0, file.Width, file.Height), PixelFormat.Format32bppArgb);
       }
 
       Agora.Model.Utils.FastBitmap originalBmp = new Utils.FastBitmap(_SrcImage);
@@ -639,6 +634,7 @@ namespace Agora.Model.OperatorMisc
       Bitmap cropped = originalBmp.Clone(rect.X, rect.Y, rect.Width, rect.Height);
       originalBmp.UnlockImage();
       cropped.Save(dstFilename, ImageFormat.Png);
+      cropped.Dispose();
     }
 
     /// <summary>

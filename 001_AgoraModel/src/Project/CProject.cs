@@ -55,15 +55,19 @@ namespace Agora.Model.Project
         {
             CProject p;
             XmlSerializer serializer = new XmlSerializer(typeof(CProject));
-            StreamReader stream = new StreamReader(filename);
-            p = (CProject)serializer.Deserialize(stream);
-            stream.Close();
-            // Order matters: the directory must be set before listing images, the list must exist
-            // before the saved index is used, and that index must be valid or indexing throws.
+            using (StreamReader stream = new StreamReader(filename))
+                p = (CProject)serializer.Deserialize(stream);
+            // Order matters: the directory must be set before listing images, and the list must
+            // exist before the saved index is used. A project saved before any image was selected,
+            // or whose images folder now has fewer files, opens with no current image and its
+            // scenario not loaded.
             p.SetDirectory(Path.GetDirectoryName(filename));
             p.SetImagesSubDirectory(p.ImagesSubDirectory);
-            p.SetCurrentImage(p.ImageFilenames[p.CurrentImageNum]);
-            p.ScenarioLoad(p.ScenarioFilename);
+            if (p.CurrentImageNum >= 0 && p.CurrentImageNum < p.ImageFilenames.Count)
+            {
+                p.SetCurrentImage(p.ImageFilenames[p.CurrentImageNum]);
+                p.ScenarioLoad(p.ScenarioFilename);
+            }
             return p;
         }
 
@@ -115,15 +119,15 @@ namespace Agora.Model.Project
 
         public void ScenarioSave(string filename)
         {
-            _ScenarioFilename = Path.GetFileName(filename);
-            // The stored name keeps only the file name while the save path is combined as given,
-            // so a rooted filename is saved where it points.
+            // A scenario in the project folder is stored by its file name alone, any other by the
+            // path as given, so that Load finds it again; a rooted filename is saved where it points.
+            _ScenarioFilename = Path.GetDirectoryName(Path.Combine(_Directory, filename)) == _Directory ? Path.GetFileName(filename) : filename;
             _Scenario.Save(Path.Combine(_Directory, filename));
         }
 
         public void ScenarioLoad(string filename)
         {
-            string fn = Path.GetFileName(filename);
+            string fn = Path.GetDirectoryName(Path.Combine(_Directory, filename)) == _Directory ? Path.GetFileName(filename) : filename;
             string fullFilename = Path.Combine(_Directory, fn);
             // A missing scenario file is ignored, leaving the current scenario and its file name
             // unchanged.

@@ -153,7 +153,16 @@ namespace Agora.Model.Project
     {
       Utils.GLOBALDATA.ScenarioSteps.Add(step.ToString());
       step.SetAnalysis(this._Analysis);
-      this._Analysis = step.Apply();
+      try
+      {
+        this._Analysis = step.Apply();
+      }
+      catch
+      {
+        // A step that fails is not kept, so its name leaves the global list too.
+        Utils.GLOBALDATA.ScenarioSteps.RemoveAt(Utils.GLOBALDATA.ScenarioSteps.Count - 1);
+        throw;
+      }
     }
 
     public void StepUndo(CScenarioStep step)
@@ -192,10 +201,9 @@ namespace Agora.Model.Project
     {
       CScenario s;
       XmlSerializer xs = new XmlSerializer(typeof(CScenario));
-      StreamReader sr = new StreamReader(filename);
       // A loaded scenario has no analysis until Init is called, and Apply then replays the steps.
-      s = (CScenario)xs.Deserialize(sr);
-      sr.Close();
+      using (StreamReader sr = new StreamReader(filename))
+        s = (CScenario)xs.Deserialize(sr);
       return s;
     }
   }

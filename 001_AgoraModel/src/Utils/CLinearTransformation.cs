@@ -108,8 +108,9 @@ namespace Agora.Model.Utils
 						MathNet.Numerics.LinearAlgebra.SingularValueDecomposition svd = XX_mul.SingularValueDecomposition;
 						Matrix U = svd.LeftSingularVectors;
 						Matrix V = svd.RightSingularVectors;
-						// The product is taken with V as returned; the result is then scaled
+						// The rotation is U times V transposed; the result is then scaled
 						// uniformly.
+						V.Transpose();
 						A = U.Multiply(V);//optimal rotation matrix
 						//m^* = 1/||y||_2 * sum(s_i)
 						double m = svd.S.Trace() / YX_mul.Trace();

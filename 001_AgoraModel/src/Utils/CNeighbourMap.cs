@@ -151,11 +151,12 @@ namespace Agora.Model.Utils
 
         /// <summary>
         /// Call once per node. The neighbourhood array gives one bucket width per dimension, and
-        /// its length must cover the feature dimension count.
+        /// its length must cover the feature dimension count; the entries are made by the first
+        /// call, and later calls add their node's children to them.
         /// </summary>
         public void Builds(CEOC node, double[] neighbourhood)
        {
-           for (int j = 0; j < neighbourhood.Length; j++)
+           for (int j = _Map.Count; j < neighbourhood.Length; j++)
            {
                CNeighbourMapEntry mapEntry = new CNeighbourMapEntry(neighbourhood[j]);
                _Map.Add(mapEntry);

@@ -109,8 +109,8 @@ namespace Agora.Model.Utils
 			byte[] buffer = new byte[bufferSize];
 			Marshal.Copy(_BitmapData.Scan0, buffer, 0, bufferSize);
 			
-			MD5 md5 = MD5.Create();
-			hash = md5.ComputeHash(buffer);
+			using (MD5 md5 = MD5.Create())
+				hash = md5.ComputeHash(buffer);
 			
 			return hash;
 		}

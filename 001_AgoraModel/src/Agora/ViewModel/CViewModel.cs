@@ -47,14 +47,9 @@ namespace Agora.ViewModel
 
 		public void ProjectOpen(string filename)
 		{
-			try
-			{
-				// An unsaved project is discarded without a prompt. If Load then fails, _Project
-				// has already been set to null.
-				ProjectClose();
-			}
-			catch (Exception)
-			{ }
+			// Throws if the project or its scenario is unsaved, and the current project is then
+			// kept. If Load then fails, _Project is the empty project that ProjectClose left.
+			ProjectClose();
 
 			_Project = CProject.Load(filename);
 		}
@@ -68,9 +63,8 @@ namespace Agora.ViewModel
 			if (_Project.Scenario.NotSaved)
 				throw new CExceptionViewModel(CExceptionViewModel.Type.ScenarioNotSaved);
 
-			// Leaves _Project null, so later calls throw NullReferenceException until a project is
-			// created or opened.
-			_Project = null;
+			// Leaves an empty project, so that closing again or creating a new project still works.
+			_Project = new CProject();
 		}
 
 		public void ProjectSetProjectDirectory(string dir)
@@ -80,8 +74,9 @@ namespace Agora.ViewModel
 
 		public void ProjectSetImagesSubDirectory(string dir)
 		{
-			// The check is a plain prefix match on the string against the project directory.
-			if (!dir.StartsWith(CProject.Directory))
+			// The check is a prefix match on the string against the project directory, ended by a
+			// separator so that a sibling folder whose name only begins with it is refused.
+			if (!(dir + System.IO.Path.DirectorySeparatorChar).StartsWith(CProject.Directory.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar))
 				throw new CExceptionViewModel(CExceptionViewModel.Type.ProjectSubDirectoryNotInProjectDirectory);
 
 			//We take only the last folder name for the subdirectory
@@ -412,7 +407,7 @@ namespace Agora.ViewModel
 
 		public void AnalysisGenerateDebugImage(string filename, List<string> labels)
 		{
-			// There are five colours, so a sixth label would go past the array and throw.
+			// There are five colours, used in turn, so a sixth label takes the first colour again.
 			KnownColor[] colors = {
 			KnownColor.Red,
 			KnownColor.Yellow,
@@ -435,7 +430,7 @@ namespace Agora.ViewModel
 				int index = labels.IndexOf(label);
 
 				// Make a pen with which to draw.
-				Pen pen = new Pen(Color.FromKnownColor(colors[index]));
+				Pen pen = new Pen(Color.FromKnownColor(colors[index % colors.Length]));
 				pen.Width = 1.0f;
 
 				List<Rectangle> rs = AnalysisGetBoundingBoxes(label);
