@@ -125,9 +125,9 @@ namespace GUI.L1Operations
         {
             if (cbxUseNeighbouroud.Checked)
             {
-                // Turning the neighbourhood on always starts from a fresh all-zero array with one
-                // value per dimension, so earlier values are lost.
-                Operator.Neighbouroud = new double[NbDimensions];
+                // Only builds the array when none exists, so setting the checkbox from an
+                // operator that already has a neighbourhood keeps its values.
+                if (Operator.Neighbouroud == null) Operator.Neighbouroud = new double[NbDimensions];
             }
             else
             {
@@ -306,8 +306,9 @@ namespace GUI.L1Operations
         {
             DataGridView DGV = (DataGridView)sender;
 
-            // Assumes every clickable cell in the comparator grids is a button cell whose Tag
-            // holds a CFeatureMatrixComparator.
+            // Header clicks are ignored; every other clickable cell in the comparator grids is a
+            // button cell whose Tag holds a CFeatureMatrixComparator.
+            if (e.RowIndex < 0) return;
             DataGridViewButtonCell cell = (DataGridViewButtonCell)DGV.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
             FeatureMatrixComparator fmc = new FeatureMatrixComparator();

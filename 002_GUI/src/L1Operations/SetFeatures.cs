@@ -59,9 +59,9 @@ namespace GUI.L1Operations
       DialogResult = DialogResult.OK;
 
       // Labels are written back only on OK, so Cancel leaves the operator unchanged. A combo box
-      // with no selection would throw here.
-      Operator.EOCTypeParent = string.Copy(cbParentLabel.SelectedItem.ToString());
-      Operator.EOCTypeChild = string.Copy(cbEOCToSetFeaturesLabel.SelectedItem.ToString());
+      // with no selection (free text, or a stored label not in Labels) leaves its label as it was.
+      if (cbParentLabel.SelectedItem != null) Operator.EOCTypeParent = string.Copy(cbParentLabel.SelectedItem.ToString());
+      if (cbEOCToSetFeaturesLabel.SelectedItem != null) Operator.EOCTypeChild = string.Copy(cbEOCToSetFeaturesLabel.SelectedItem.ToString());
      
       Close();
     }
