@@ -197,12 +197,17 @@ namespace GUI
 
         /// <summary>
         /// Raised on the UI thread because the worker was started from it, so controls can be
-        /// touched here. The label flag is set so that boxes are redrawn from the operation's
-        /// results.
+        /// touched here. A failed operation shows its error and leaves the view as it was.
+        /// Otherwise the label flag is set so that boxes are redrawn from the operation's results.
         /// </summary>
         private void Background_WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Background_EnableControls();
+            if (e.Error != null)
+            {
+                DisplayError(e.Error.Message);
+                return;
+            }
             _LabelListChanged = true;
             ShowAnalysis();
         }
