@@ -206,6 +206,7 @@ namespace GUI
 
       if (fmc.DialogResult == DialogResult.OK)
         SetDGVComparatorsButtonValue(dgv, fmc.Matrix, e.RowIndex, e.ColumnIndex);
+      fmc.Dispose();
     }
 
     /// <summary>

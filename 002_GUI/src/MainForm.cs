@@ -139,6 +139,7 @@ namespace GUI
                 Graphics gph = Graphics.FromImage(bmp);
                 SolidBrush solidBrush = new SolidBrush(Color.FromKnownColor(knownColor));
                 gph.FillRectangle(solidBrush, 0, 0, bmp.Width, bmp.Height);
+                solidBrush.Dispose(); gph.Dispose();
                 lvImageList.Images.Add(bmp);
             }
         }
@@ -891,15 +892,18 @@ namespace GUI
                             (int)(r.Height * _Scale - 1));
                         graph.DrawRectangle(pen, rectangle);
                     }
+                    pen.Dispose();
                 }
+                graph.Dispose();
             }
 
             // This block also starts from a fresh clone. When it runs in the same call as the
             // label block, it replaces the label boxes, and only the selected tree node's box is
-            // shown.
+            // shown; the label block's bitmap, never displayed, is disposed.
             if (_GraphChanged == true)
             {
                 _GraphChanged = false;
+                if (_DisplayedImage != pbxImage.Image) _DisplayedImage.Dispose();
                 _DisplayedImage = (Bitmap)_ScaledImage.Clone();
                 Graphics graph = Graphics.FromImage(_DisplayedImage);
 
@@ -919,9 +923,14 @@ namespace GUI
                             (int)(boundingbox.Width * _Scale) - 1,
                             (int)(boundingbox.Height * _Scale - 1));
                     graph.DrawRectangle(pen, rectangle);
+                    pen.Dispose();
                 }
+                graph.Dispose();
             }
+            // The bitmap shown until now is disposed once the picture box no longer holds it.
+            Image previous = pbxImage.Image;
             pbxImage.Image = _DisplayedImage;
+            if (previous != null && previous != _DisplayedImage) previous.Dispose();
         }
 
         private void pbxImage_MouseClick(object sender, MouseEventArgs e)

@@ -49,7 +49,7 @@ namespace GUI
         // that ScrollToCaret shows the newest output.
         _target.Text += msg;
         //Set the cursor in the end of the text
-        _target.SelectionStart = _target.Text.Length - 1;
+        _target.SelectionStart = Math.Max(0, _target.Text.Length - 1);
         _target.SelectionLength = 1;
 
         _target.ScrollToCaret();

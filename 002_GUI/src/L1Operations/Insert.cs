@@ -221,6 +221,7 @@ namespace GUI.L1Operations
             {
                 
             }
+            fm.Dispose();
         }
 
         /// <summary>
@@ -324,6 +325,7 @@ namespace GUI.L1Operations
             {
                 CFormUtilities.SetDGVComparatorsButtonValue(DGV, fmc.Matrix, e.RowIndex, e.ColumnIndex);
             }
+            fmc.Dispose();
         }
 
         /// <summary>

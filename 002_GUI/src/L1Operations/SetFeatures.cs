@@ -101,6 +101,7 @@ namespace GUI.L1Operations
       if (f.DialogResult == DialogResult.OK)
       {
       }
+      f.Dispose();
     }
   }
 }

@@ -106,6 +106,7 @@ namespace GUI.L2Operations
             {
 
             }
+            fm.Dispose();
         }
 
         private void SetControlsValues()

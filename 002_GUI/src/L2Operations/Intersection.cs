@@ -109,6 +109,7 @@ namespace GUI.L2Operations
             {
 
             }
+            fm.Dispose();
         }
 
         private void buttonAddChild_Click(object sender, EventArgs e)
