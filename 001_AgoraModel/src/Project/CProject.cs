@@ -117,17 +117,23 @@ namespace Agora.Model.Project
             ScenarioInit();
         }
 
+        // A scenario in the project folder is named by its file name alone, any other by the path
+        // as given, so that Load finds it again.
+        private string ScenarioStoredName(string filename)
+        {
+            return Path.GetDirectoryName(Path.Combine(_Directory, filename)) == _Directory ? Path.GetFileName(filename) : filename;
+        }
+
         public void ScenarioSave(string filename)
         {
-            // A scenario in the project folder is stored by its file name alone, any other by the
-            // path as given, so that Load finds it again; a rooted filename is saved where it points.
-            _ScenarioFilename = Path.GetDirectoryName(Path.Combine(_Directory, filename)) == _Directory ? Path.GetFileName(filename) : filename;
+            _ScenarioFilename = ScenarioStoredName(filename);
+            // A rooted filename is saved where it points.
             _Scenario.Save(Path.Combine(_Directory, filename));
         }
 
         public void ScenarioLoad(string filename)
         {
-            string fn = Path.GetDirectoryName(Path.Combine(_Directory, filename)) == _Directory ? Path.GetFileName(filename) : filename;
+            string fn = ScenarioStoredName(filename);
             string fullFilename = Path.Combine(_Directory, fn);
             // A missing scenario file is ignored, leaving the current scenario and its file name
             // unchanged.
