@@ -222,7 +222,7 @@ namespace Agora.Model.ImageAnalysis
     {
       // Type 0 acts as a wildcard on either side. For example, 0 matches 3, 3 matches 3, and 2
       // does not match 3.
-      return ((this._Eoctype.Type == 0) || (type.Type == 0) || (this._Eoctype.Type == type.Type));
+      return ((this._Eoctype.Type == CEOCType.EOCNoType) || (type.Type == CEOCType.EOCNoType) || (this._Eoctype.Type == type.Type));
     }
     /// <summary>
     /// Apparie logiquement le CEOC passe en parametre avec l'objet courant.
@@ -409,7 +409,7 @@ namespace Agora.Model.ImageAnalysis
 
       switch(_Eoctype.Type)
       {
-        case 1: // Pixel
+        case CEOCType.EOCDocument: // Pixel
           this._Features    = new CFeatures(dims.Length);
           // Pixel features assume at least two dimensions and span the whole image from the
           // origin. For example, a box ending at Right 640 gives b[0] = 639.
@@ -418,7 +418,7 @@ namespace Agora.Model.ImageAnalysis
           this._Features.b[0] = this._BoundingBox.Right  - 1.0;
           this._Features.b[1] = this._BoundingBox.Bottom - 1.0;
           break;
-        case 2: // Object
+        case CEOCType.EOCCC: // Object
           this._Features    = new CFeatures(dims.Length);
           for (int i = 0 ; i < dims.Length ; i++)
           {

@@ -210,10 +210,10 @@ namespace Agora.Model.ImageAnalysis
 
 			this._CurrentImage = tmp;
 			// Those are created for every image.
-			this.CreateEOCType(0, "NONAME");
-			this.CreateEOCType(1, "DOCUMENT");
+			this.CreateEOCType(CEOCType.EOCNoType, CEOCType.EOCNoTypeName);
+			this.CreateEOCType(CEOCType.EOCDocument, CEOCType.EOCDocumentName);
 			
-			CEOC root = new CEOC(tmp, new Rectangle(0, 0, tmp.Width, tmp.Height), this.GetEOCTypeByID(1));
+			CEOC root = new CEOC(tmp, new Rectangle(0, 0, tmp.Width, tmp.Height), this.GetEOCTypeByID(CEOCType.EOCDocument));
 			this._Graph.SetRoot(root);
 		}
 	}

@@ -254,10 +254,10 @@ namespace Agora.Model.OperatorMisc
       // The image number is padded to five digits, so 42 gives "00042". Numbers above 99999 keep
       // all their digits. This ID names the copied image, the page, the XML file and the thumbnail
       // folders.
-      _AltoImageID = String.Format("{0:00000}", Agora.Model.Utils.GLOBALDATA.CurrentImageNum);
+      _AltoImageID = String.Format(Utils.GLOBALDATA.IMAGE_FILE_ID, Agora.Model.Utils.GLOBALDATA.CurrentImageNum);
       _AltoImageBasename = _AltoImageID + ".jpg";
 
-      _AltoImageFilename = Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Path.Combine("images", _AltoImageBasename));
+      _AltoImageFilename = Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Path.Combine(Utils.GLOBALDATA.DIR_IMAGES, _AltoImageBasename));
 
       // File.Copy without the overwrite flag throws when the target exists, so an existing image
       // copy is deleted first. A failed delete or copy throws, and the export stops.
@@ -304,7 +304,7 @@ namespace Agora.Model.OperatorMisc
       _AltoData.Description.OCRProcessing[0].ocrProcessingStep.processingSoftware.softwareVersion = "3.0";
       _AltoData.Description.OCRProcessing[0].ocrProcessingStep.processingStepDescription = new string[] { "RenameOriginalImage" };
       // The settings record the source and destination as "originalRelativePath,images\newName".
-      _AltoData.Description.OCRProcessing[0].ocrProcessingStep.processingStepSettings = Path.Combine(Utils.GLOBALDATA.ImagesSubDirectory, _OriginalImageBasename) + "," + Path.Combine("images", _AltoImageBasename);
+      _AltoData.Description.OCRProcessing[0].ocrProcessingStep.processingStepSettings = Path.Combine(Utils.GLOBALDATA.ImagesSubDirectory, _OriginalImageBasename) + "," + Path.Combine(Utils.GLOBALDATA.DIR_IMAGES, _AltoImageBasename);
       for (int i = 1; i < 1 + Utils.GLOBALDATA.ScenarioSteps.Count; i++)
       {
         _AltoData.Description.OCRProcessing[i] = new AgoraAlto.altoDescriptionOCRProcessing();
@@ -391,7 +391,7 @@ namespace Agora.Model.OperatorMisc
         {
           // The page size comes from the DOCUMENT element. If there are several, the last one met
           // in breadth-first order wins. If there is none, the page size stays unspecified.
-          if (eoc.Eoctype == analysis.GetEOCTypeByName("DOCUMENT"))
+          if (eoc.Eoctype == analysis.GetEOCTypeByName(Agora.Model.ImageAnalysis.CEOCType.EOCDocumentName))
           {
             _AltoData.Layout.Page[0].HEIGHTSpecified = true;
             _AltoData.Layout.Page[0].WIDTHSpecified = true;
@@ -583,7 +583,7 @@ namespace Agora.Model.OperatorMisc
       Trace.WriteLine("Saving ALTO structure...", FROMNAME);
 
       string altoxmlFilename = _AltoImageID + ".xml";
-      string altoxmlFilenameTotal = Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Path.Combine("alto", altoxmlFilename));
+      string altoxmlFilenameTotal = Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Path.Combine(Utils.GLOBALDATA.DIR_ALTO, altoxmlFilename));
 
       Trace.WriteLine("Creating ALTO file " + altoxmlFilenameTotal + "...");
 
@@ -612,7 +612,7 @@ namespace Agora.Model.OperatorMisc
     /// <param name="rect">Rectangle to extract.</param>
     private void _GenerateThumbnail(string dstFilename, Rectangle rect)
     {
-      string sourceFilename = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, "images"), _AltoData.Description.sourceImageInformation.fileName);
+      string sourceFilename = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Utils.GLOBALDATA.DIR_IMAGES), _AltoData.Description.sourceImageInformation.fileName);
 
       // The decoded source image is cached across calls and reloaded only when the source path
       // changes. One page therefore decodes the image once, however many thumbnails it produces;
@@ -698,7 +698,7 @@ namespace Agora.Model.OperatorMisc
       // The first segment of the ID is the page ID, so each page gets its own thumbnail folder.
       string CollectionDirectory = ID.Split('.')[0];
       // The backslash separator ties this path to Windows.
-      string CollectionDirectoryTotal = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, "alto\\images_text"), CollectionDirectory);
+      string CollectionDirectoryTotal = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Utils.GLOBALDATA.DIR_ALTO_IMAGES_TEXT), CollectionDirectory);
       if (!Directory.Exists(CollectionDirectoryTotal))
       {
         Directory.CreateDirectory(CollectionDirectoryTotal);
@@ -713,7 +713,7 @@ namespace Agora.Model.OperatorMisc
         return;
 
       string CollectionDirectory = ID.Split('.')[0];
-      string CollectionDirectoryTotal = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, "alto\\images_illustration"), CollectionDirectory);
+      string CollectionDirectoryTotal = Path.Combine(Path.Combine(Utils.GLOBALDATA.ProjectDirectory, Utils.GLOBALDATA.DIR_ALTO_IMAGES_ILLUSTRATION), CollectionDirectory);
       if (!Directory.Exists(CollectionDirectoryTotal))
       {
         Directory.CreateDirectory(CollectionDirectoryTotal);
