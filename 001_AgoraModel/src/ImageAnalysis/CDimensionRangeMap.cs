@@ -226,7 +226,7 @@ namespace Agora.Model.ImageAnalysis
             Trace.WriteLine("Extract white pixels...");
             // The bitmap is cloned as 32bpp ARGB so GetPixel reads R, G and B the same way
             // whatever the input format.
-            Bitmap bitmap = (Bitmap)binImage.Clone(new Rectangle(0, 0, binImage.Width, binImage.Height), PixelFormat.Format32bppArgb);
+            Bitmap bitmap = binImage.Clone(new Rectangle(0, 0, binImage.Width, binImage.Height), PixelFormat.Format32bppArgb);
             FastBitmap fastBitmap = new FastBitmap(bitmap);
             fastBitmap.LockImage();
             for (int j = ymin; j <= ymax; j++)
@@ -274,7 +274,7 @@ namespace Agora.Model.ImageAnalysis
 
             // fast bitmap of the image
             Bitmap binImage = null;
-            FastBitmap fastImage = new FastBitmap((Bitmap)eoc.Image);
+            FastBitmap fastImage = new FastBitmap(eoc.Image);
             fastImage.LockImage();
             // GetHashCode here is FastBitmap's own and returns bytes used to build a Guid, which
             // needs exactly 16 bytes.
@@ -292,7 +292,7 @@ namespace Agora.Model.ImageAnalysis
                 // only if not in cache already computed
 
                 // copy of the image
-                Bitmap tmpImage = (Bitmap)eoc.Image.Clone(eoc.BoundingBox, eoc.Image.PixelFormat);
+                Bitmap tmpImage = eoc.Image.Clone(eoc.BoundingBox, eoc.Image.PixelFormat);
 
                 // grayscale
                 Trace.WriteLine("Grayscale...");

@@ -77,7 +77,7 @@ namespace Agora.Model.ImageAnalysis
 			{
 				CEOCType mytype = item.Eoctype;
 				// Throws if a node's type is not in this analysis's type list.
-				CEOCType itype = (CEOCType)hash[mytype];
+				CEOCType itype = hash[mytype];
 				item.Eoctype = itype;
 			}
 				       
@@ -178,7 +178,7 @@ namespace Agora.Model.ImageAnalysis
 			CDimensionType[] result = new CDimensionType[root.Dimensions.Length];
 			for (int i = 0;i < root.Dimensions.Length; i++)
 			{
-				CDimension idim = (CDimension)root.Dimensions[i];
+				CDimension idim = root.Dimensions[i];
 				result[i] = idim.Type;
 			}
 			return result;

@@ -106,7 +106,7 @@ namespace Agora.Model.OperatorLevel1
 		////////////////////////////////////////////////////////////////////////////////////
 		public override CStepOperator Clone()
 		{
-			return (CStepOperator)new CInsert(this.EOCTypeParent, this.EOCTypeChilds, this.EOCTypeNewEOC, this.Features, this.Evaluator, this.Neighbouroud, this.Modes, this.Loop);
+			return new CInsert(this.EOCTypeParent, this.EOCTypeChilds, this.EOCTypeNewEOC, this.Features, this.Evaluator, this.Neighbouroud, this.Modes, this.Loop);
 		}
 
 		public override bool Apply(CImageAnalysis analysis)

@@ -91,7 +91,7 @@ namespace Agora.Model.OperatorLevel2
 		{
 			// Clone goes through the copying constructor, so the copy shares no arrays with this
 			// operator.
-			return (CStepOperator)new CIntersect(this.EOCTypeParent, this.EOCTypeChilds, this.EOCTypeNewEOC, this.Coefficients, this.Neighbouroud, this.Modes);
+			return new CIntersect(this.EOCTypeParent, this.EOCTypeChilds, this.EOCTypeNewEOC, this.Coefficients, this.Neighbouroud, this.Modes);
 		}
 
 		/// <summary>

@@ -474,10 +474,10 @@ namespace Agora.Model.OperatorMisc
               AgoraAlto.TextBlockTypeTextLine tl = new AgoraAlto.TextBlockTypeTextLine();
               tl.ID = tb.ID + "." + j.ToString();
               tl.STYLEREFS = textline[j].Eoctype.TypeName;
-              tl.HPOS = (float)textline[j].BoundingBox.Left;
-              tl.VPOS = (float)textline[j].BoundingBox.Top;
-              tl.WIDTH = (float)textline[j].BoundingBox.Width;
-              tl.HEIGHT = (float)textline[j].BoundingBox.Height;
+              tl.HPOS = textline[j].BoundingBox.Left;
+              tl.VPOS = textline[j].BoundingBox.Top;
+              tl.WIDTH = textline[j].BoundingBox.Width;
+              tl.HEIGHT = textline[j].BoundingBox.Height;
               GenerateThumbnailText(tl.ID, textline[j].BoundingBox);
 
               //Words
@@ -521,10 +521,10 @@ namespace Agora.Model.OperatorMisc
                       // ALTO requires a CONTENT attribute on String, and every string is written
                       // with "*".
                       str.CONTENT = "*";
-                      str.HPOS = (float)tmpStrings[l].BoundingBox.Left;
-                      str.VPOS = (float)tmpStrings[l].BoundingBox.Top;
-                      str.WIDTH = (float)tmpStrings[l].BoundingBox.Width;
-                      str.HEIGHT = (float)tmpStrings[l].BoundingBox.Height;
+                      str.HPOS = tmpStrings[l].BoundingBox.Left;
+                      str.VPOS = tmpStrings[l].BoundingBox.Top;
+                      str.WIDTH = tmpStrings[l].BoundingBox.Width;
+                      str.HEIGHT = tmpStrings[l].BoundingBox.Height;
                       // XmlSerializer writes these optional float attributes only when their
                       // Specified flag is true.
                       str.HPOSSpecified = true;

@@ -170,8 +170,8 @@ namespace Agora.Model.Utils
 			{
 				// Row start in bytes is row × stride plus column × bytes per pixel. For example,
 				// 24bpp with stride 300 and startX 10 gives 300·y + 30.
-				Byte* ptrWorking = (Byte*)_PtrBase + ((startY + y) * _Width + startX * pixelStructSize);
-				Byte* ptrNew = (Byte*)newFastBitmap._PtrBase + y * newFastBitmap._Width;
+				Byte* ptrWorking = _PtrBase + ((startY + y) * _Width + startX * pixelStructSize);
+				Byte* ptrNew = newFastBitmap._PtrBase + y * newFastBitmap._Width;
 
 				for (int x = 0; x < lengthX * pixelStructSize; x++)
 				{

@@ -468,9 +468,9 @@ namespace Agora.ViewModel
 		{
 			foreach (TreeNode treeNode in root.Nodes)
 			{
-				bestfound = this.SearchNearestTreeNode((TreeNode)treeNode, bestfound, label, x, y);
+				bestfound = this.SearchNearestTreeNode(treeNode, bestfound, label, x, y);
 
-				CEOC eoc = (CEOC)((TreeNode)treeNode).Tag;
+				CEOC eoc = (CEOC)treeNode.Tag;
 
 				if (eoc.Eoctype.TypeName == label)
 				{

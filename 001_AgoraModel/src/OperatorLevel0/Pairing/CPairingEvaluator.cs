@@ -167,7 +167,7 @@ namespace Agora.Model.OperatorLevel0.Pairing
 			foreach (CEOC child in root.Childs)
 			{
 				CEOC ePattern = child;
-				CEOC GraphEOC = (CEOC)ePattern.PairedWithCandidate.Value;
+				CEOC GraphEOC = ePattern.PairedWithCandidate.Value;
 
 				System.Diagnostics.Trace.Assert(ePattern.Features != null);
 				System.Diagnostics.Trace.Assert(GraphEOC.Features != null);
@@ -246,8 +246,8 @@ namespace Agora.Model.OperatorLevel0.Pairing
 				foreach (CEOC child2 in root.Childs)
 				{
 					CEOC nodej = child2;
-					CEOC gnodei = (CEOC)nodei.PairedWithCandidate.Value;
-					CEOC gnodej = (CEOC)nodej.PairedWithCandidate.Value;
+					CEOC gnodei = nodei.PairedWithCandidate.Value;
+					CEOC gnodej = nodej.PairedWithCandidate.Value;
 					CFeatures fi = gnodei.Features;
 					CFeatures fj = gnodej.Features;
 					CFeaturesComparator comp = _GraphGraphComparators[cmpId][cmpId2];
