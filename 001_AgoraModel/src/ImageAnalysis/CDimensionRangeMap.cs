@@ -379,8 +379,8 @@ namespace Agora.Model.ImageAnalysis
                 {
                     for (int i = xmin; i <= xmax; i++)
                     {
-                        uint min = map[i, j];
-                        Color color = Color.FromArgb(255, (int)min, (int)min, (int)min);
+                        uint value = map[i, j];
+                        Color color = Color.FromArgb(255, (int)value, (int)value, (int)value);
                         fastMap.SetPixel(i, j, color);
                     }
                 }
@@ -410,8 +410,7 @@ namespace Agora.Model.ImageAnalysis
                     {
                         // The cached image is gray, so the red channel alone carries the value.
                         Color color = fastMap.GetPixel(i, j);
-                        int min = color.R;
-                        map[i, j] = (uint)min;
+                        map[i, j] = color.R;
                     }
                 }
                 fastMap.UnlockImage();

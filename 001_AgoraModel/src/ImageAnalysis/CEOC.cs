@@ -134,14 +134,11 @@ namespace Agora.Model.ImageAnalysis
         this._BoundingBox.Height);
       
       //clone each child and add it to structure
-      CEOC child, childClone;
       // Children are deep-cloned and re-added through AddChild, so each clone gets a fresh list
       // node and a Parent that points to the clone rather than to the source.
-      foreach(CEOC linkedChild in this._Childs)
+      foreach(CEOC child in this._Childs)
       {
-        child = linkedChild;
-        childClone = child.Clone();
-        eocClone.AddChild(childClone);
+        eocClone.AddChild(child.Clone());
       }
 
       // Dimensions, type and image are shared by reference with the source; only the features and
@@ -289,16 +286,16 @@ namespace Agora.Model.ImageAnalysis
     /// </summary>
     public void ComputeBoundingBox()
     {
-      bool flag = true;
+      bool first = true;
       Trace.Assert(this._Childs.Count > 0);
       foreach (CEOC child in this._Childs)
       {
-        if (flag)
+        if (first)
         {
           // The first child seeds the box; a union with the empty default rectangle would
           // otherwise pull the origin into the result.
-          this._BoundingBox = Rectangle.Union(child._BoundingBox, child._BoundingBox);
-          flag = false;
+          this._BoundingBox = child._BoundingBox;
+          first = false;
         }
         else
         {
@@ -473,13 +470,13 @@ namespace Agora.Model.ImageAnalysis
 
       //copy children features into an array
       CFeatures[] childrenFeatures = new CFeatures[Childs.Count];
-      int num = 0;
+      int childIndex = 0;
       double totalWeight = 0;
       foreach (CEOC eoc in Childs)
       {
-        childrenFeatures[num] = eoc.Features;
+        childrenFeatures[childIndex] = eoc.Features;
         totalWeight += eoc.Features.weight;
-        ++num;
+        ++childIndex;
       }
       // A zero total weight is replaced by 1, so a parent whose children are all unweighted still
       // gets a nonzero weight.

@@ -120,7 +120,6 @@ namespace Agora.Model.OperatorLevel0.Pairing
 					_Projections = new Matrix[diagonalValues.Length];
 					for (int i = 0; i < diagonalValues.Length; i++)
 					{
-						int m = diagonalValues[i].Length;
 						Matrix projection = Matrix.Diagonal(new MathNet.Numerics.LinearAlgebra.Vector(diagonalValues[i]));
 						_Projections[i] = projection;
 					}
@@ -135,24 +134,24 @@ namespace Agora.Model.OperatorLevel0.Pairing
 		private void UpdateFeaturesFromPoints(List<CFeatures> features, List<MathNet.Numerics.LinearAlgebra.Vector> points)
 		{
 			int j = 0;
-			foreach (CFeatures features2 in features)
+			foreach (CFeatures eocFeatures in features)
 			{
 				MathNet.Numerics.LinearAlgebra.Vector pa = points[j];
 				MathNet.Numerics.LinearAlgebra.Vector pb = points[j + 1];
 				j += 2;
 
-				features2.a = (double[])pa;
-				features2.b = (double[])pb;
+				eocFeatures.a = (double[])pa;
+				eocFeatures.b = (double[])pb;
 			}
 		}
 
 		private List<MathNet.Numerics.LinearAlgebra.Vector> GetPointsFromFeatures(List<CFeatures> features)
 		{
 			List<MathNet.Numerics.LinearAlgebra.Vector> p = new List<MathNet.Numerics.LinearAlgebra.Vector>();
-			foreach (CFeatures features2 in features)
+			foreach (CFeatures eocFeatures in features)
 			{
-				p.Add(new MathNet.Numerics.LinearAlgebra.Vector(features2.a));
-				p.Add(new MathNet.Numerics.LinearAlgebra.Vector(features2.b));
+				p.Add(new MathNet.Numerics.LinearAlgebra.Vector(eocFeatures.a));
+				p.Add(new MathNet.Numerics.LinearAlgebra.Vector(eocFeatures.b));
 			}
 			return p;
 		}
@@ -164,9 +163,8 @@ namespace Agora.Model.OperatorLevel0.Pairing
 		private void GetPairingFeatures(CPattern pattern, List<CFeatures> patternFeatures, List<CFeatures> graphFeatures)
 		{
 			CEOC root = pattern.Graph.GetRoot();
-			foreach (CEOC child in root.Childs)
+			foreach (CEOC ePattern in root.Childs)
 			{
-				CEOC ePattern = child;
 				CEOC GraphEOC = ePattern.PairedWithCandidate.Value;
 
 				System.Diagnostics.Trace.Assert(ePattern.Features != null);
@@ -174,11 +172,8 @@ namespace Agora.Model.OperatorLevel0.Pairing
 
 				// Features are cloned so that later writes of transformed points do not change the
 				// elements in the graph.
-				CFeatures EOCFeatures = ePattern.Features.Clone();
-				patternFeatures.Add(EOCFeatures);
-
-				CFeatures EOCFeatures2 = GraphEOC.Features.Clone();
-				graphFeatures.Add(EOCFeatures2);
+				patternFeatures.Add(ePattern.Features.Clone());
+				graphFeatures.Add(GraphEOC.Features.Clone());
 			}
 		}
 
@@ -237,15 +232,12 @@ namespace Agora.Model.OperatorLevel0.Pairing
 			bool ret = true;
 			CEOC root = pattern.Graph.GetRoot();
 			int cmpId = 0;
-			CEOC nodei;
 
-			foreach (CEOC child in root.Childs)
+			foreach (CEOC nodei in root.Childs)
 			{
-				nodei = child;
 				int cmpId2 = 0;
-				foreach (CEOC child2 in root.Childs)
+				foreach (CEOC nodej in root.Childs)
 				{
-					CEOC nodej = child2;
 					CEOC gnodei = nodei.PairedWithCandidate.Value;
 					CEOC gnodej = nodej.PairedWithCandidate.Value;
 					CFeatures fi = gnodei.Features;

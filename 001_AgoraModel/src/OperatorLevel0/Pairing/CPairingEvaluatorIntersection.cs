@@ -43,14 +43,10 @@ namespace Agora.Model.OperatorLevel0.Pairing
 				pro.A = _Projections[i];
 
 				CEOC root = pattern.Graph.GetRoot();
-				int ch1 = 0;
-				foreach (CEOC child in root.Childs)
+				foreach (CEOC eoci in root.Childs)
 				{
-					CEOC eoci = child;
-					int ch2 = 0;
-					foreach (CEOC child2 in root.Childs)
+					foreach (CEOC eocj in root.Childs)
 					{
-						CEOC eocj = child2;
 						CEOC GraphEOCi = eoci.PairedWithCandidate.Value;
 						CEOC GraphEOCj = eocj.PairedWithCandidate.Value;
 						// Two pattern children paired to the same page element are skipped rather
@@ -85,11 +81,9 @@ namespace Agora.Model.OperatorLevel0.Pairing
 						}
 						if (!ret)
 							break;
-						ch2++;
 					}
 					if (!ret)
 						break;
-					ch1++;
 				}
 
 				if (!ret)
