@@ -110,21 +110,21 @@ namespace Agora.Model.OperatorLevel0
             }
 
             Trace.WriteLine("Detect CC...");
-            BlobCounter BlobCounter = new BlobCounter();
-            BlobCounter.ProcessImage(bitmap);
+            BlobCounter blobCounter = new BlobCounter();
+            blobCounter.ProcessImage(bitmap);
             Trace.WriteLine("Detect CC OK.");
 
-            Rectangle[] CCArray = BlobCounter.GetObjectsRectangles();
+            Rectangle[] CCArray = blobCounter.GetObjectsRectangles();
             bitmap.Dispose();
 
             Trace.WriteLine("Adding " + CCArray.Length.ToString() + " CC to graph...");
-            CEOC CEOC = null;
+            CEOC cc = null;
             // Add CC
 
-            int x = GLOBALDATA.RANGEMAP_LOOK_X;
+            int savedLookX = GLOBALDATA.RANGEMAP_LOOK_X;
             // Saved here and restored after the loop, so the global range-map settings are changed
             // only while the new children are measured.
-            int y = GLOBALDATA.RANGEMAP_LOOK_Y;
+            int savedLookY = GLOBALDATA.RANGEMAP_LOOK_Y;
             GLOBALDATA.RANGEMAP_LOOK_X = RangeMapLookX;
             GLOBALDATA.RANGEMAP_LOOK_Y = RangeMapLookY;
 
@@ -132,14 +132,14 @@ namespace Agora.Model.OperatorLevel0
             {
                 // Each blob becomes a child on the full image; its rectangle, found in the cropped
                 // bounding box, is moved by the box's position.
-                CEOC = new CEOC(eoc.Image, new Rectangle(rect.X + eoc.BoundingBox.X, rect.Y + eoc.BoundingBox.Y, rect.Width, rect.Height), Pattern.PatternType);
-                eoc.AddChild(CEOC);
+                cc = new CEOC(eoc.Image, new Rectangle(rect.X + eoc.BoundingBox.X, rect.Y + eoc.BoundingBox.Y, rect.Width, rect.Height), Pattern.PatternType);
+                eoc.AddChild(cc);
 
-                CEOC.Measure();
+                cc.Measure();
             }
 
-            GLOBALDATA.RANGEMAP_LOOK_X = x;
-            GLOBALDATA.RANGEMAP_LOOK_Y = y;
+            GLOBALDATA.RANGEMAP_LOOK_X = savedLookX;
+            GLOBALDATA.RANGEMAP_LOOK_Y = savedLookY;
 
             Trace.WriteLine("Adding CC OK.");
             System.Diagnostics.Trace.WriteLine("OK.", ClassName);

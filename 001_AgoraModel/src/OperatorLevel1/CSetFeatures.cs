@@ -12,24 +12,24 @@ namespace Agora.Model.OperatorLevel1
 	/// </summary>
 	public class CSetFeatures : CStepOperator
 	{
-		private string eOCTypeParent;
-		private string eOCTypeChild;
+		private string _EOCTypeParent;
+		private string _EOCTypeChild;
 		public string EOCTypeParent
 		{
-			get { return eOCTypeParent; }
-			set { eOCTypeParent = value; }
+			get { return _EOCTypeParent; }
+			set { _EOCTypeParent = value; }
 		}
 		public string EOCTypeChild
 		{
-			get { return eOCTypeChild; }
-			set { eOCTypeChild = value; }
+			get { return _EOCTypeChild; }
+			set { _EOCTypeChild = value; }
 		}
 
-		private CFeatureMode[] modes;
+		private CFeatureMode[] _Modes;
 		public CFeatureMode[] Modes
 		{
-			get { return modes; }
-			set { modes = value; }
+			get { return _Modes; }
+			set { _Modes = value; }
 		}
 
 		public CSetFeatures()

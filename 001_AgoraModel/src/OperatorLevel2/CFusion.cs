@@ -127,23 +127,23 @@ namespace Agora.Model.OperatorLevel2
 
     public override string ToString()
     {
-      string T = "{";
+      string strNeighbourhood = "{";
       if (neighbourood != null)
       {
-        foreach (double i in neighbourood)
-          T = T + i.ToString() + ",";
+        foreach (double val in neighbourood)
+          strNeighbourhood = strNeighbourhood + val.ToString() + ",";
       }
-      T = T + "}";
-      string t = "{";
+      strNeighbourhood = strNeighbourhood + "}";
+      string strModes = "{";
       if (modes != null)
       {
-        foreach (CFeatureMode i in modes)
-          t = t + i.ToString() + ",";
+        foreach (CFeatureMode mode in modes)
+          strModes = strModes + mode.ToString() + ",";
       }
-      t = t + "}";
+      strModes = strModes + "}";
       return "Fusion:Parent=" + EOCTypeParent + ",Childs=" + EOCTypeChilds + ",New="
           + EOCTypeNewEOC + ",Comparator=" + Comparator.ToString()
-          + ",Modes=" + t + "Neighbouroud=" + T + ",";
+          + ",Modes=" + strModes + "Neighbouroud=" + strNeighbourhood + ",";
     }
   }
 }

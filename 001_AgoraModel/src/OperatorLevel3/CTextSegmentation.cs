@@ -190,9 +190,9 @@ namespace Agora.Model.OperatorLevel3 {
    // the only limit on the vertical gap between an accent and its char.
    featuresComparatorMatrix[0][1].Comparators[1].a0b1.MaxDistance = CharAccentYSpacingMax;
    featuresComparatorMatrix[0][1].Comparators[1].a0b1.SignedDistance = true;
-   var featuresPairingeEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, extPattern, null, featuresComparatorMatrix);
+   var featuresPairingEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, extPattern, null, featuresComparatorMatrix);
    OperatorLevel1.CInsert insertOp = new OperatorLevel1.CInsert(EOCTypeParent, new String[2] { labelChar, labelAccent }, labelCharAD, ImageAnalysis.CFeatures.BuildArray(2, dimCount),
-    featuresPairingeEvaluator, null, ImageAnalysis.CFeatureMode.BuildArray(dimCount), false);
+    featuresPairingEvaluator, null, ImageAnalysis.CFeatureMode.BuildArray(dimCount), false);
    insertOp.Apply(analysis);
    // This delete operator is built but never applied, so accent components stay in the analysis
    // after the insert.
@@ -222,9 +222,9 @@ namespace Agora.Model.OperatorLevel3 {
    // still be caught by the other.
    featuresComparatorMatrix[0][1].Comparators[1].b0b1.MaxDistance = CharHeightMax; // Chars all have the same size, so can use a unique threshold
    featuresComparatorMatrix[0][1].Comparators[1].b0b1.SignedDistance = false;
-   featuresPairingeEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, null, null, featuresComparatorMatrix);
+   featuresPairingEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, null, null, featuresComparatorMatrix);
    insertOp = new OperatorLevel1.CInsert(EOCTypeParent, new String[2] { labelTmpLine, labelCharAD }, labelTmpLine, ImageAnalysis.CFeatures.BuildArray(2, dimCount),
-    featuresPairingeEvaluator, null, sfm, true);
+    featuresPairingEvaluator, null, sfm, true);
    insertOp.Apply(analysis);
    // This delete runs after each insert and intersect; it removes temporary lines nested inside
    // other temporary lines, so every later step sees only top-level lines.
@@ -236,12 +236,12 @@ namespace Agora.Model.OperatorLevel3 {
    featuresComparatorMatrix[0][1].Comparators[1] = new OperatorLevel0.Pairing.CFeatureMatrixComparator();
    featuresComparatorMatrix[0][1].Comparators[1].a0a1.MaxDistance = CharHeightMax; // Chars all have the same size, so can use a unique threshold
    featuresComparatorMatrix[0][1].Comparators[1].a0a1.SignedDistance = false;
-   featuresPairingeEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, null, null, featuresComparatorMatrix);
+   featuresPairingEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, null, null, featuresComparatorMatrix);
    sfm = ImageAnalysis.CFeatureMode.BuildArray(dimCount);
    sfm[1].aMode = ImageAnalysis.CFeatureMode.SetFeatureMode.Average;
    sfm[1].bMode = ImageAnalysis.CFeatureMode.SetFeatureMode.Average;
    insertOp = new OperatorLevel1.CInsert(EOCTypeParent, new String[2] { labelTmpLine, labelCharAD }, labelTmpLine, ImageAnalysis.CFeatures.BuildArray(2, dimCount),
-    featuresPairingeEvaluator, null, sfm, true);
+    featuresPairingEvaluator, null, sfm, true);
    insertOp.Apply(analysis);
    delOp.Apply(analysis);
 
@@ -336,15 +336,15 @@ namespace Agora.Model.OperatorLevel3 {
    featuresComparatorMatrix = OperatorLevel0.Pairing.CFeaturesComparator.BuildMatrix(2, dimCount);
    featuresComparatorMatrix[0][1].Comparators[0].b0a1.MaxDistance = DocumentBlockSpacingXMin;
    featuresComparatorMatrix[0][1].Comparators[0].b0a1.SignedDistance = false;
-   featuresPairingeEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, null, null, featuresComparatorMatrix);
+   featuresPairingEvaluator = new OperatorLevel0.Pairing.CPairingEvaluator(false, false, false, null, null, featuresComparatorMatrix);
    sfm = ImageAnalysis.CFeatureMode.BuildArray(dimCount);
    // Left words are inserted before right words, so a line that has taken in its left word can
    // then be matched to its right word in the second insert.
    insertOp = new OperatorLevel1.CInsert(labelTmpLine, new String[2] { labelLWord, labelLine }, labelLine, ImageAnalysis.CFeatures.BuildArray(2, dimCount),
-    featuresPairingeEvaluator, null, sfm, false);
+    featuresPairingEvaluator, null, sfm, false);
    insertOp.Apply(analysis);
    insertOp = new OperatorLevel1.CInsert(labelTmpLine, new String[2] { labelLine, labelRWord }, labelLine, ImageAnalysis.CFeatures.BuildArray(2, dimCount),
-    featuresPairingeEvaluator, null, sfm, false);
+    featuresPairingEvaluator, null, sfm, false);
    insertOp.Apply(analysis);
    delOp = new OperatorLevel1.CDelete(labelLine, labelLine, false);
    delOp.Apply(analysis);

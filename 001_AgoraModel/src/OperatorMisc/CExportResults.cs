@@ -455,11 +455,11 @@ namespace Agora.Model.OperatorMisc
 
           //Textlines
           List<Agora.Model.ImageAnalysis.CEOC> textline = new List<Model.ImageAnalysis.CEOC>();
-          foreach (var item in textblocks[i].Childs)
+          foreach (var blockChild in textblocks[i].Childs)
           {
-            if (_AltoTextlineEOCTypes.Contains(item.Eoctype.TypeName))
+            if (_AltoTextlineEOCTypes.Contains(blockChild.Eoctype.TypeName))
             {
-              textline.Add(item);
+              textline.Add(blockChild);
             }
           }
 
@@ -482,11 +482,11 @@ namespace Agora.Model.OperatorMisc
 
               //Words
               List<Agora.Model.ImageAnalysis.CEOC> words = new List<Model.ImageAnalysis.CEOC>();
-              foreach (var item2 in textline[j].Childs)
+              foreach (var lineChild in textline[j].Childs)
               {
-                if (_AltoWordEOCTypes.Contains(item2.Eoctype.TypeName))
+                if (_AltoWordEOCTypes.Contains(lineChild.Eoctype.TypeName))
                 {
-                  words.Add(item2);
+                  words.Add(lineChild);
                 }
               }
               if (words.Count > 0)
@@ -503,11 +503,11 @@ namespace Agora.Model.OperatorMisc
                   GenerateThumbnailText(IDWord, words[k].BoundingBox);
 
                   List<Agora.Model.ImageAnalysis.CEOC> tmpStrings = new List<Model.ImageAnalysis.CEOC>();
-                  foreach (var item3 in words[k].Childs)
+                  foreach (var wordChild in words[k].Childs)
                   {
-                    if (_AltoStringEOCTypes.Contains(item3.Eoctype.TypeName))
+                    if (_AltoStringEOCTypes.Contains(wordChild.Eoctype.TypeName))
                     {
-                      tmpStrings.Add(item3);
+                      tmpStrings.Add(wordChild);
                     }
                   }
                   if (tmpStrings.Count > 0)

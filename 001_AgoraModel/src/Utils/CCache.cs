@@ -30,8 +30,8 @@ namespace Agora.Model.Utils
 			if (!Directory.Exists(projectdir))
 				Directory.CreateDirectory(projectdir);
 
-			String str = Path.GetFileNameWithoutExtension(filename);
-			this._Directory = projectdir + "/" + str;
+			String imageName = Path.GetFileNameWithoutExtension(filename);
+			this._Directory = projectdir + "/" + imageName;
 			if (!Directory.Exists(this._Directory))
 				Directory.CreateDirectory(this._Directory);
 		}

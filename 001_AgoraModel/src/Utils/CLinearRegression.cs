@@ -64,14 +64,14 @@ namespace Agora.Model.Utils
 			y2.SubtractInplace(average);
 
 
-			double d21 = o.SquaredNorm();
-			double d24 = y2.SquaredNorm();
+			double explainedSquares = o.SquaredNorm();
+			double totalSquares = y2.SquaredNorm();
 			double R2;
 			// When y is constant there is no variance to explain, so R2 is reported as 1.
-			if (d24 == 0.0)
+			if (totalSquares == 0.0)
 				R2 = 1.0;
 			else
-				R2 = d21 / d24;
+				R2 = explainedSquares / totalSquares;
 
 			// The results object stores a as the slope and b as the intercept, which is the
 			// reverse of the order in the vector b.

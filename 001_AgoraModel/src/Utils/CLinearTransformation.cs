@@ -34,8 +34,6 @@ namespace Agora.Model.Utils
 			if (A == null || B == null) throw new Exception("Transform: A or B = null !");
 			if (A.ColumnCount != U.Length || A.RowCount != U.Length || B.Length != U.Length) throw new Exception("Transform: sizes of A or B != size of U !");
 
-			int n = U.Length;
-
 			Vector u = A.Multiply(U);
 			u.AddInplace(B);
 
@@ -99,13 +97,13 @@ namespace Agora.Model.Utils
 					Matrix matX_transpose = Matrix.CreateFromColumns(x);
 					matX_transpose.Transpose();
 					Matrix matY = Matrix.CreateFromColumns(y);
-					Matrix XX_mul = matY.Multiply(matX_transpose);
-					XX_mul.Multiply(1.0 / matY.ColumnCount);
-					Matrix YX_mul = matX.Multiply(matX_transpose);
-					YX_mul.Multiply(1.0 / matX.ColumnCount);
+					Matrix YX_mul = matY.Multiply(matX_transpose);
+					YX_mul.Multiply(1.0 / matY.ColumnCount);
+					Matrix XX_mul = matX.Multiply(matX_transpose);
+					XX_mul.Multiply(1.0 / matX.ColumnCount);
 					if (enableRotation)
 					{
-						MathNet.Numerics.LinearAlgebra.SingularValueDecomposition svd = XX_mul.SingularValueDecomposition;
+						MathNet.Numerics.LinearAlgebra.SingularValueDecomposition svd = YX_mul.SingularValueDecomposition;
 						Matrix U = svd.LeftSingularVectors;
 						Matrix V = svd.RightSingularVectors;
 						// The rotation is U times V transposed; the result is then scaled
@@ -113,7 +111,7 @@ namespace Agora.Model.Utils
 						V.Transpose();
 						A = U.Multiply(V);//optimal rotation matrix
 						//m^* = 1/||y||_2 * sum(s_i)
-						double m = svd.S.Trace() / YX_mul.Trace();
+						double m = svd.S.Trace() / XX_mul.Trace();
 						A.Multiply(m);
 						// B = meanY - A*meanX, so the mean of x is mapped onto the mean of y.
 						B = A.Multiply(meanX);
@@ -125,8 +123,8 @@ namespace Agora.Model.Utils
 						//m^* = 1/||y||_2 * (x%*%diag(y))
 						//         a = diag(x%*%diag(y))
 						//         m^* = 1/||y||_2 * sum(a)
-						double m = XX_mul.Trace() / YX_mul.Trace();
-						A = Matrix.Identity(XX_mul.RowCount, XX_mul.RowCount);
+						double m = YX_mul.Trace() / XX_mul.Trace();
+						A = Matrix.Identity(YX_mul.RowCount, YX_mul.RowCount);
 						A.Multiply(m);
 						B = A.Multiply(meanX);
 						B.ScaleInplace(-1.0);

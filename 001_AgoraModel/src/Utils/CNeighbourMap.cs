@@ -59,16 +59,16 @@ namespace Agora.Model.Utils
 
         public void GetNeighbors(CEOC eoc, HashSet<CEOC> neighbors)
         {
-            bool neighbourFound = false;
+            bool eocFound = false;
             int eocIntervalNb = 0;
             // An unknown element yields no neighbours.
-            if((neighbourFound = _IntervalNumber.ContainsKey(eoc)))
+            if((eocFound = _IntervalNumber.ContainsKey(eoc)))
             {
                 eocIntervalNb = _IntervalNumber[eoc];
             }
 
 
-            if(neighbourFound)
+            if(eocFound)
             {
                // Looks at the element's own bucket and the buckets on either side, clamped to the
                // list bounds.

@@ -15,7 +15,7 @@ namespace Agora.Model.Utils
 	{
 		private Bitmap _WorkingBitmap = null;
 		private int _Height = 0;
-		private int _Width = 0;
+		private int _Stride = 0;
 		private BitmapData _BitmapData = null;
 		private Byte* _PtrBase = null;
 
@@ -84,9 +84,9 @@ namespace Agora.Model.Utils
 		{
 			Rectangle bounds = new Rectangle(Point.Empty, _WorkingBitmap.Size);
 			_BitmapData = _WorkingBitmap.LockBits(bounds, ImageLockMode.ReadWrite, _WorkingBitmap.PixelFormat);
-			// _Width holds the stride in bytes, not the pixel width, so every row offset below is
-			// a byte offset that includes padding.
-			_Width = _BitmapData.Stride;
+			// The stride is in bytes, not pixels, so every row offset below is a byte offset that
+			// includes padding.
+			_Stride = _BitmapData.Stride;
 			_Height = _BitmapData.Height;
 			_PtrBase = (Byte*)_BitmapData.Scan0.ToPointer();
 		}
@@ -105,7 +105,7 @@ namespace Agora.Model.Utils
 		{
 			byte[] hash = null;
 			
-			int bufferSize = _Width * _Height;
+			int bufferSize = _Stride * _Height;
 			byte[] buffer = new byte[bufferSize];
 			Marshal.Copy(_BitmapData.Scan0, buffer, 0, bufferSize);
 			
@@ -124,13 +124,13 @@ namespace Agora.Model.Utils
 			switch (_WorkingBitmap.PixelFormat)
 			{
 				case PixelFormat.Format8bppIndexed:
-					PixelData8bpp* pixel8 = (PixelData8bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData8bpp));
+					PixelData8bpp* pixel8 = (PixelData8bpp*)(_PtrBase + y * _Stride + x * sizeof(PixelData8bpp));
 					return Color.FromArgb(pixel8->gray, pixel8->gray, pixel8->gray);
 				case PixelFormat.Format24bppRgb:
-					PixelData24bpp* pixel24 = (PixelData24bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData24bpp));
+					PixelData24bpp* pixel24 = (PixelData24bpp*)(_PtrBase + y * _Stride + x * sizeof(PixelData24bpp));
 					return Color.FromArgb(pixel24->red, pixel24->green, pixel24->blue);
 				default:
-					PixelData32bpp* pixel32 = (PixelData32bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData32bpp));
+					PixelData32bpp* pixel32 = (PixelData32bpp*)(_PtrBase + y * _Stride + x * sizeof(PixelData32bpp));
 					return Color.FromArgb(pixel32->alpha, pixel32->red, pixel32->green, pixel32->blue);
 			}
 		}
@@ -140,7 +140,7 @@ namespace Agora.Model.Utils
 		/// </summary>
 		public void SetPixel(int x, int y, Color color)
 		{
-			PixelData32bpp* pixel = (PixelData32bpp*)(_PtrBase + y * _Width + x * sizeof(PixelData32bpp));
+			PixelData32bpp* pixel = (PixelData32bpp*)(_PtrBase + y * _Stride + x * sizeof(PixelData32bpp));
 			pixel->alpha = color.A;
 			pixel->red = color.R;
 			pixel->green = color.G;
@@ -170,8 +170,8 @@ namespace Agora.Model.Utils
 			{
 				// Row start in bytes is row × stride plus column × bytes per pixel. For example,
 				// 24bpp with stride 300 and startX 10 gives 300·y + 30.
-				Byte* ptrWorking = _PtrBase + ((startY + y) * _Width + startX * pixelStructSize);
-				Byte* ptrNew = newFastBitmap._PtrBase + y * newFastBitmap._Width;
+				Byte* ptrWorking = _PtrBase + ((startY + y) * _Stride + startX * pixelStructSize);
+				Byte* ptrNew = newFastBitmap._PtrBase + y * newFastBitmap._Stride;
 
 				for (int x = 0; x < lengthX * pixelStructSize; x++)
 				{

@@ -99,12 +99,12 @@ namespace Agora.Model.Utils
                 {
                     try
                     {
-                        string[] filenames2 = Directory.GetFiles(dirname);
-                        foreach (string filename2 in filenames2)
+                        string[] subFilenames = Directory.GetFiles(dirname);
+                        foreach (string subFilename in subFilenames)
                         {
                             try
                             {
-                                File.Delete(filename2);
+                                File.Delete(subFilename);
                             }
                             catch (IOException e)
                             {
