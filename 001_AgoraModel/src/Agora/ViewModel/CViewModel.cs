@@ -481,11 +481,11 @@ namespace Agora.ViewModel
 
 					dX = x - eoc.BoundingBox.X;
 					dY = y - eoc.BoundingBox.Y;
-					double neww = Math.Sqrt(dX * dX + dY * dY);
+					double distance = Math.Sqrt(dX * dX + dY * dY);
 
-					if (neww < best)
+					if (distance < best)
 					{
-						best = neww;
+						best = distance;
 						bestfound = treeNode;
 					}
 				}
