@@ -851,7 +851,7 @@ namespace GUI
                 int newWidth = Convert.ToInt32(_OriginalImage.Width * _Scale);
                 int newHeight = Convert.ToInt32(_OriginalImage.Height * _Scale);
                 ResizeNearestNeighbor resizefilter = new ResizeNearestNeighbor(newWidth, newHeight);
-                _ScaledImage = (Bitmap)resizefilter.Apply(_OriginalImage);
+                _ScaledImage = resizefilter.Apply(_OriginalImage);
 
                 _LabelListChanged = true;
             }
@@ -913,7 +913,7 @@ namespace GUI
                     // The node's ImageIndex serves as the colour index. It points into the same
                     // 100-entry table as the label list icons.
                     int labelIndex = tNode.ImageIndex;
-                    Rectangle boundingbox = _ViewModel.AnalysisGraphGetBoundingBox((Object)tNode.Tag);
+                    Rectangle boundingbox = _ViewModel.AnalysisGraphGetBoundingBox(tNode.Tag);
 
                     Pen pen = new Pen(Color.FromKnownColor(_LabelColors[labelIndex]));
                     pen.Width = 3;
@@ -1022,7 +1022,7 @@ namespace GUI
             TreeNode selectedNode = tvGraph.SelectedNode;
             if (selectedNode != null)
             {
-                Rectangle rect = _ViewModel.AnalysisGraphGetBoundingBox((Object)selectedNode.Tag);
+                Rectangle rect = _ViewModel.AnalysisGraphGetBoundingBox(selectedNode.Tag);
                 int x = rect.X + rect.Width / 2;
                 int y = rect.Y + rect.Height / 2;
                 int xScaled = (int)(x * _Scale);
