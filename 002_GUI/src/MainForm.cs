@@ -878,9 +878,8 @@ namespace GUI
                     pen.Width = 3;
 
                     List<Rectangle> l_rect = _ViewModel.AnalysisGetBoundingBoxes(label);
-                    foreach (Rectangle bb in l_rect)
+                    foreach (Rectangle r in l_rect)
                     {
-                        Rectangle r = bb;
                         // Image coordinates are multiplied by _Scale. One pixel comes off width
                         // and height because DrawRectangle paints width + 1 pixels. For example, a
                         // 100-pixel box at scale 0.5 becomes 49 and covers 50 pixels, the same as
