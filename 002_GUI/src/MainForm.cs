@@ -111,13 +111,13 @@ namespace GUI
 
         /// <summary>
         /// Fills 100 entries by repeating _UsedColors ten times, so entry k is _UsedColors[k % 10].
-        /// For example, label 23 is drawn in Blue. The outer step of 10 must equal
-        /// _UsedColors.Length, or the copies overlap or leave gaps.
+        /// For example, label 23 is drawn in Blue. The outer loop steps by _UsedColors.Length, one
+        /// copy at a time.
         /// </summary>
         private void GenerateLabelColors()
         {
             _LabelColors = new KnownColor[10 * _UsedColors.Length];
-            for(int i=0; i<_LabelColors.Length; i += 10)
+            for(int i=0; i<_LabelColors.Length; i += _UsedColors.Length)
             {
                 for (int j = 0; j < _UsedColors.Length; j++)
                 {
