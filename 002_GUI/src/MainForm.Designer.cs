@@ -48,7 +48,7 @@ namespace GUI
             this.l1OperationsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.findCCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.setPointModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setFeaturesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.insertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.l2OperationsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.classifyFeaturesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -325,7 +325,7 @@ namespace GUI
             this.l1OperationsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.findCCToolStripMenuItem,
             this.deleteToolStripMenuItem,
-            this.setPointModeToolStripMenuItem,
+            this.setFeaturesToolStripMenuItem,
             this.insertToolStripMenuItem});
             this.l1OperationsToolStripMenuItem.Name = "l1OperationsToolStripMenuItem";
             this.l1OperationsToolStripMenuItem.Size = new System.Drawing.Size(92, 20);
@@ -345,12 +345,12 @@ namespace GUI
             this.deleteToolStripMenuItem.Text = "Delete...";
             this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
             // 
-            // setPointModeToolStripMenuItem
+            // setFeaturesToolStripMenuItem
             // 
-            this.setPointModeToolStripMenuItem.Name = "setPointModeToolStripMenuItem";
-            this.setPointModeToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
-            this.setPointModeToolStripMenuItem.Text = "Set Features...";
-            this.setPointModeToolStripMenuItem.Click += new System.EventHandler(this.setFeaturesToolStripMenuItem_Click);
+            this.setFeaturesToolStripMenuItem.Name = "setFeaturesToolStripMenuItem";
+            this.setFeaturesToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
+            this.setFeaturesToolStripMenuItem.Text = "Set Features...";
+            this.setFeaturesToolStripMenuItem.Click += new System.EventHandler(this.setFeaturesToolStripMenuItem_Click);
             // 
             // insertToolStripMenuItem
             // 
@@ -747,7 +747,7 @@ namespace GUI
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem l2OperationsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem projectSelectDirectoryToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem setPointModeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem setFeaturesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem miscOperationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem labelCreationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exportResultsToolStripMenuItem;
