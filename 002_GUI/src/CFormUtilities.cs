@@ -110,10 +110,10 @@ namespace GUI
 
     public static void SetDGVMatrixOfDouble(DataGridView dgv, bool rowHeaders, double[][] data)
     {
-      int row = data.Length;
-      // The row count comes from data[0], which therefore must be non-null, even though later null
-      // entries are tolerated. Each outer array becomes a column, and each inner value becomes a
-      // row.
+      int nb_rows = data.Length;
+      // The grid's row count comes from data[0], which therefore must be non-null, even though
+      // later null entries are tolerated. Each outer array becomes a column, and each inner value
+      // becomes a row.
       int nb_cols = data[0].Length;
 
       DataGridViewCellStyle newColumnHeadersHeaderCellStyle = new DataGridViewCellStyle();
@@ -132,7 +132,7 @@ namespace GUI
       dgv.Rows.Clear();
       dgv.Columns.Clear();
 
-      dgv.ColumnCount = row;
+      dgv.ColumnCount = nb_rows;
 
       dgv.AllowUserToOrderColumns = false;
 
@@ -149,7 +149,7 @@ namespace GUI
       if (rowHeaders)
         dgv.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
 
-      for (int i = 0; i < row; i++)
+      for (int i = 0; i < nb_rows; i++)
       {
         dgv.Columns[i].HeaderText = i.ToString();
         // The column keeps a reference to its source array in Tag.
