@@ -111,13 +111,13 @@ namespace GUI
 
         /// <summary>
         /// Fills 100 entries by repeating _UsedColors ten times, so entry k is _UsedColors[k % 10].
-        /// For example, label 23 is drawn in Blue. The outer step of 10 must equal
-        /// _UsedColors.Length, or the copies overlap or leave gaps.
+        /// For example, label 23 is drawn in Blue. The outer loop steps by _UsedColors.Length, one
+        /// copy at a time.
         /// </summary>
         private void GenerateLabelColors()
         {
             _LabelColors = new KnownColor[10 * _UsedColors.Length];
-            for(int i=0; i<_LabelColors.Length; i += 10)
+            for(int i=0; i<_LabelColors.Length; i += _UsedColors.Length)
             {
                 for (int j = 0; j < _UsedColors.Length; j++)
                 {
@@ -851,7 +851,7 @@ namespace GUI
                 int newWidth = Convert.ToInt32(_OriginalImage.Width * _Scale);
                 int newHeight = Convert.ToInt32(_OriginalImage.Height * _Scale);
                 ResizeNearestNeighbor resizefilter = new ResizeNearestNeighbor(newWidth, newHeight);
-                _ScaledImage = (Bitmap)resizefilter.Apply(_OriginalImage);
+                _ScaledImage = resizefilter.Apply(_OriginalImage);
 
                 _LabelListChanged = true;
             }
@@ -878,9 +878,8 @@ namespace GUI
                     pen.Width = 3;
 
                     List<Rectangle> l_rect = _ViewModel.AnalysisGetBoundingBoxes(label);
-                    foreach (Rectangle bb in l_rect)
+                    foreach (Rectangle r in l_rect)
                     {
-                        Rectangle r = bb;
                         // Image coordinates are multiplied by _Scale. One pixel comes off width
                         // and height because DrawRectangle paints width + 1 pixels. For example, a
                         // 100-pixel box at scale 0.5 becomes 49 and covers 50 pixels, the same as
@@ -913,7 +912,7 @@ namespace GUI
                     // The node's ImageIndex serves as the colour index. It points into the same
                     // 100-entry table as the label list icons.
                     int labelIndex = tNode.ImageIndex;
-                    Rectangle boundingbox = _ViewModel.AnalysisGraphGetBoundingBox((Object)tNode.Tag);
+                    Rectangle boundingbox = _ViewModel.AnalysisGraphGetBoundingBox(tNode.Tag);
 
                     Pen pen = new Pen(Color.FromKnownColor(_LabelColors[labelIndex]));
                     pen.Width = 3;
@@ -1022,7 +1021,7 @@ namespace GUI
             TreeNode selectedNode = tvGraph.SelectedNode;
             if (selectedNode != null)
             {
-                Rectangle rect = _ViewModel.AnalysisGraphGetBoundingBox((Object)selectedNode.Tag);
+                Rectangle rect = _ViewModel.AnalysisGraphGetBoundingBox(selectedNode.Tag);
                 int x = rect.X + rect.Width / 2;
                 int y = rect.Y + rect.Height / 2;
                 int xScaled = (int)(x * _Scale);
